@@ -1,0 +1,702 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Linq;
+using System.Globalization;
+using System.Collections.Generic;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace ECG_Logger_Viewer
+{
+    /// <summary>
+    /// Static helpers that share state through Globals and the main form.
+    /// </summary>
+    public static class Utility
+    {
+        //*********************************************************************************************
+        // READ Parameters
+        //*********************************************************************************************
+        public static bool Read_Params(bool bDefault)
+        {
+            // bDefault chooses between default settings and the stored ones. The value is returned
+            // unchanged.
+            if (bDefault)
+                Properties.Settings.Default.Reset();
+            else
+                Properties.Settings.Default.Reload();
+            //
+            // Carica i colori dai parametri impostati da utente
+            //
+            Globals.LstTypeColor[0] = Properties.Settings.Default.Artefact_color;
+            Globals.LstTypeColor[1] = Properties.Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[2] = Properties.Settings.Default.Normal_color;
+            Globals.LstTypeColor[3] = Properties.Settings.Default.Brady_color;
+            Globals.LstTypeColor[4] = Properties.Settings.Default.Tachy_color;
+            Globals.LstTypeColor[5] = Properties.Settings.Default.Systole_color;
+            Globals.LstTypeColor[6] = Properties.Settings.Default.Pause_color;
+            //
+            // Imposta la cartella principale degli archivi
+            //
+            Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Replace("\t", "").Replace("\r", "").Replace("\n", "");
+            // The trailing backslash is removed so "\\ECG Logger" can be appended. For example,
+            // "C:\Data\" becomes "C:\Data", then "C:\Data\ECG Logger\" if that folder exists.
+            if(!string.IsNullOrEmpty(Properties.Settings.Default.User_path))
+                if (Properties.Settings.Default.User_path.Last() == '\\')
+                    Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Remove(Properties.Settings.Default.User_path.Length - 1, 1);
+            // A missing folder falls back to Documents under USERPROFILE.
+            if (!Directory.Exists(Properties.Settings.Default.User_path))
+                Properties.Settings.Default.User_path = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
+            if (Directory.Exists(Properties.Settings.Default.User_path + "\\ECG Logger"))
+                Properties.Settings.Default.User_path += "\\ECG Logger\\";
+            // The result always ends with a backslash, so file names can be appended directly.
+            if (!string.IsNullOrEmpty(Properties.Settings.Default.User_path))
+                if (Properties.Settings.Default.User_path.Last() != '\\')
+                    Properties.Settings.Default.User_path = Properties.Settings.Default.User_path + "\\";
+            //
+            // Imposta la cartella per i files di report
+            //
+            Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Replace("\t", "").Replace("\r", "").Replace("\n", "");
+            if(!string.IsNullOrEmpty(Properties.Settings.Default.Viewer_folder))
+                if (Properties.Settings.Default.Viewer_folder.Last() == '\\')
+                    Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Remove(Properties.Settings.Default.Viewer_folder.Length - 1, 1);
+            if (!Directory.Exists(Properties.Settings.Default.Viewer_folder))
+                Properties.Settings.Default.Viewer_folder = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
+            if (!string.IsNullOrEmpty(Properties.Settings.Default.Viewer_folder))
+                if (Properties.Settings.Default.Viewer_folder.Last() != '\\')
+                    Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder + "\\";
+						
+			// Conversion and Offset are kept within -4 to 4. Values outside that range are reset
+			// to 1 and 0.
+			if (Math.Abs(Properties.Settings.Default.Conversion) > 4)
+				Properties.Settings.Default.Conversion = 1;
+
+			if (Math.Abs(Properties.Settings.Default.Offset) > 4)
+				Properties.Settings.Default.Offset = 0;
+
+			// Saves the values just adjusted.
+			Write_Params();
+
+            return bDefault;
+        }
+
+        //
+        // WRITE PARAMETERS
+        //
+        public static void Write_Params()
+        {
+            //
+            // Carica i parametri ed i colori impostati da utente
+            //
+            Globals.LstTypeColor[0] = Properties.Settings.Default.Artefact_color;
+            Globals.LstTypeColor[1] = Properties.Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[2] = Properties.Settings.Default.Normal_color;
+            Globals.LstTypeColor[3] = Properties.Settings.Default.Brady_color;
+            Globals.LstTypeColor[4] = Properties.Settings.Default.Tachy_color;
+            Globals.LstTypeColor[5] = Properties.Settings.Default.Systole_color;
+            Globals.LstTypeColor[6] = Properties.Settings.Default.Pause_color;
+            //
+            // Imposta la cartella principale degli archivi
+            //
+            Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Replace("\n", "").Replace("\r", "").Replace("\t", "");
+            // Path.GetDirectoryName on a path that ends in a backslash returns the same path
+            // without it, so "C:\Data\ECG Logger\" is kept as it is. The stored path must already
+            // end in a backslash, or its last folder is dropped.
+            if (Properties.Settings.Default.User_path != string.Empty) Properties.Settings.Default.User_path = Path.GetDirectoryName(Properties.Settings.Default.User_path) + "\\";
+            //
+            // Imposta la cartella per i report
+            //
+            Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Replace("\n", "").Replace("\r", "").Replace("\t", "");
+            if (Properties.Settings.Default.Viewer_folder != string.Empty) Properties.Settings.Default.Viewer_folder = Path.GetDirectoryName(Properties.Settings.Default.Viewer_folder) + "\\";
+            //
+            // Salva parametri
+            //
+            Properties.Settings.Default.Save();
+        }
+        //*********************************************************************************************
+        // READ ECG DATA from file
+        //*********************************************************************************************
+        public static void Read_ECG_Data_File(string stt, bool bGeneral)
+        {
+            int level = 0;
+            int intX = 0;
+            int intD = 0;
+
+            string[] wrds = null;
+
+            if(File.Exists(stt))
+            { 
+                string line;
+                string[] lines = File.ReadAllText(stt).Split('\n');
+                //
+                // Detect section
+                //
+                foreach (string iLine in lines)
+                {
+                    line = iLine;
+                    line = line.Replace("\r", "");
+
+                    // [GENERAL] and [PARAMS] reset iIDX so each fills its own array from index 0.
+                    // Data lines keep the level of the last header seen.
+                    if (line == "[GENERAL]")
+                    {
+                        level = 1;
+                        Globals.iIDX = 0;
+                    }
+                    if (line == "[STATS]")
+                        level = 2;
+                    if (line == "[PARAMS]")
+                    {
+                        level = 3;
+                        Globals.iIDX = 0;
+                    }
+                    if (line == "[EVENTS]")
+                        level = 4;
+                    if (line == "[PEAKS]")
+                        level = 5;
+                    // The first empty line ends parsing, even in the middle of a section. Section
+                    // headers are tested before this, and line.First() below relies on the line
+                    // not being empty.
+                    if (string.IsNullOrEmpty(line))
+                        break;
+
+                    if (line.First() != '[')
+                    {
+                        wrds = line.Split(';');
+                        switch (level)
+                        {
+                            case 1:
+                                //
+                                // Read GENERAL INFO
+                                //
+                                Globals.LstInfo[Globals.iIDX] = line;
+                                Globals.iIDX++;
+                                break;
+                            case 2:
+                                //
+                                // Read RR TYPES
+                                //
+                                Globals.lRRtypeCount = Array.ConvertAll(wrds, val => Convert.ToInt64(val));
+                                // With bGeneral, reading stops at the stats line, so events and
+                                // peaks are not loaded and the exam info below is not set. Only
+                                // LstInfo, LstParams and lRRtypeCount are filled.
+                                if(bGeneral)
+                                   return;
+                                break;
+                            case 3:
+                                //
+                                // READ PARAMS
+                                //
+                                Globals.LstParams[Globals.iIDX] = wrds[0];
+                                Globals.iIDX++;
+                                break;
+                            case 4:
+                                //
+                                // READ EVENTS
+                                //
+                                Globals.LstEventsPos.Add(Convert.ToInt64(wrds[0]));
+                                Globals.LstEventsDesc.Add(wrds[1]);
+                                break;
+                            case 5:
+                                //
+                                // READ PEAKS, TYPES, DISTANCES
+                                //
+                                Globals.LstPeaksPos.Add(Convert.ToInt64(wrds[0]));
+                                Globals.LstTypes.Add((Int64)Convert.ToInt32(wrds[1]));
+                                Globals.LstRRdistances.Add((Int64)Convert.ToInt32(wrds[2]));
+                                // The type value is used as an index into lRRtypeCount, so it must
+                                // be below the length of the stats line read in [STATS].
+                                Globals.lRRtypeCount[Convert.ToInt64(wrds[1])]++;
+                                break;
+                        }
+                    }
+                
+                }
+                //
+                // Set exam info
+                //
+                Globals.ECGexam.bHiRes = Globals.LstInfo[1] == "True";
+                // This matches the "yyyy-MM-dd HH:mm:ss" format written by Save_ECG_Data.
+                Globals.ECGexam.dDate = DateTime.Parse(Globals.LstInfo[2], System.Globalization.CultureInfo.InvariantCulture);
+                Globals.ECGexam.lEpoch = Convert.ToInt64(Globals.LstInfo[3]);
+                Globals.ECGexam.lDuration = Convert.ToInt64(Globals.LstInfo[4]);
+
+                // Commas become dots because Save_ECG_Data writes doubles with the current
+                // culture. For example, "812,5" parses as 812.5 under the invariant culture.
+                Globals.ECGexam.dRRmean = double.Parse(Globals.LstInfo[5].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                Globals.ECGexam.dRRmin = double.Parse(Globals.LstInfo[6].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                Globals.ECGexam.lRRMinDate = Convert.ToInt64(Globals.LstInfo[7]);
+                Globals.ECGexam.dRRmax = double.Parse(Globals.LstInfo[8].Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                Globals.ECGexam.lRRmaxDate = Convert.ToInt64(Globals.LstInfo[9]);
+                //
+                // Fill data points
+                //
+                if (Globals.LstPeaksPos.Count > 0)
+                {
+                    Globals.bAnalyzed = true;
+                    // Block size in samples: 250 for hi-res, 500 otherwise. For example, lDuration
+                    // 10 gives 2500 samples, which is 10 blocks hi-res or 5 blocks lo-res. Each
+                    // block records the type of the last peak reached, or 0 before the first peak.
+                    int Limit = Globals.ECGexam.bHiRes ? 250 : 500;
+
+                    Globals.intRRtypePrev = 0;
+                    for (intX = 0; intX <= Convert.ToInt64(Convert.ToInt64(Globals.ECGexam.lDuration)) * 250L - 1; intX++)
+                    {
+                        // Peak positions must be ascending and each must equal a sample index, or
+                        // intD stops advancing. The bounds test comes second, so LstPeaksPos[intD]
+                        // is read first; intD never passes the last index, so that read stays in
+                        // range and the last peak is never consumed.
+                        if (Globals.LstPeaksPos[intD] == intX && intD < Globals.LstPeaksPos.Count - 1)
+                        {
+                            Globals.intRRtype = (int)Globals.LstTypes[intD];
+                            intD++;
+                        }
+                        if ((intX % Limit) == (Limit - 1))
+                        {
+                            if (intD == 0)
+                                Globals.LstBlockTypes.Add(0);
+                            else
+                                Globals.LstBlockTypes.Add(Globals.LstTypes[intD - 1]);
+                        }
+                    }
+                    // After the loop, intX equals lDuration * 250, the end sample position.
+                    Globals.LstShapesPos.Add(intX);
+                }
+            }
+       }
+        //*********************************************************************************************
+        // SAVE ECG DATA
+        //*********************************************************************************************
+        public static void Save_ECG_Data(string stt)
+        {
+            List<string> contents = new List<string>();
+            //
+            // GENERAL INFO
+            //
+            contents.Add("[GENERAL]");
+            contents.Add(Globals._frmMain.CmbPatient.Text);
+            contents.Add(Globals.ECGexam.bHiRes.ToString());
+            contents.Add(Globals.ECGexam.dDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            contents.Add(Globals.ECGexam.lEpoch.ToString());
+            contents.Add(Globals.ECGexam.lDuration.ToString());
+            contents.Add(Globals.ECGexam.dRRmean.ToString());
+            contents.Add(Globals.ECGexam.dRRmin.ToString());
+            contents.Add(Globals.ECGexam.lRRMinDate.ToString());
+            contents.Add(Globals.ECGexam.dRRmax.ToString());
+            contents.Add(Globals.ECGexam.lRRmaxDate.ToString());
+            //
+            // PARAMS
+            //
+            contents.Add("[PARAMS]");
+            // The reader keeps only the first ';' field of each of these lines.
+            contents.Add(Properties.Settings.Default.Max_HF.ToString());
+            contents.Add(Properties.Settings.Default.Min_BF.ToString());
+            contents.Add(Properties.Settings.Default.Max_BF.ToString());
+            contents.Add(Properties.Settings.Default.Min_ADC.ToString());
+            contents.Add(Properties.Settings.Default.Max_ADC.ToString());
+            contents.Add(Properties.Settings.Default.Refractory.ToString());
+            contents.Add(Properties.Settings.Default.Extrasystole.ToString());
+            contents.Add(Properties.Settings.Default.Pause.ToString());
+            contents.Add(Properties.Settings.Default.Bradycardia.ToString());
+            contents.Add(Properties.Settings.Default.Tachycardia.ToString());
+            //
+            // STATS
+            //
+            contents.Add("[STATS]");
+            contents.Add(String.Join(";", Globals.lRRtypeCount));
+            //
+            // EVENTS
+            //
+            contents.Add("[EVENTS]");
+            for (int iX = 0; iX <= Globals.LstEventsPos.Count - 1; iX++)
+            {
+                // The reader keeps only the text up to the first ';' of a description.
+                contents.Add(Globals.LstEventsPos[iX] + ";" + Globals.LstEventsDesc[iX]);
+            }
+            //
+            // PEAKS AND TYPES
+            //
+            contents.Add("[PEAKS]");
+            for (int iX = 0; iX <= Globals.LstPeaksPos.Count - 1; iX++)
+            {
+                contents.Add(Globals.LstPeaksPos[iX] + ";" + Globals.LstTypes[iX] + ";" + Globals.LstRRdistances[iX]);
+            }
+            //
+            // Terminate file
+            //
+            File.WriteAllText(stt, string.Join("\n", contents));
+        }
+        //***********************************************************************
+        // CHECK if FORM IS LOADED
+        //***********************************************************************
+        public static bool isLoaded(string stName)
+        {
+            // Matches by type name, not by the form's Name property.
+            foreach (Form fm in Application.OpenForms)
+            {
+                if (fm.GetType().Name == stName) { return true; }
+            }
+            return false;
+        }
+
+        //***********************************************************************
+        // GET ECGPatient information
+        //***********************************************************************
+        public static void GetPatient()
+        {
+            int iIDX = 0;
+            //
+            // Clear patient combo
+            //
+            Globals._frmMain.CmbPatient.Items.Clear();
+            Globals._frmMain.CmbPatient.Text = Globals.LgRM.GetString("FrmPatient_11");
+            //
+            // Elenca le cartelle dei pazienti
+            //
+            string stPatient;
+            // Each subfolder of User_path that lacks the System attribute counts as one patient.
+            var PatientList = new DirectoryInfo(Properties.Settings.Default.User_path).GetDirectories()
+                                                                                      .Where(a => (a.Attributes & FileAttributes.System) == 0)
+                                                                                      .Select(a => a.FullName);
+            foreach (var Patient in PatientList)
+            {
+                Array.Resize(ref(Globals.sPatient), iIDX + 1);
+                stPatient = System.IO.Path.GetFileName(Patient);
+                Globals.sPatient[iIDX] = stPatient;
+                Globals._frmMain.CmbPatient.Items.Add(Globals.sPatient[iIDX]);
+                iIDX++;
+            }
+            //
+            if (Properties.Settings.Default.Last_patient > Globals._frmMain.CmbPatient.Items.Count - 1) Properties.Settings.Default.Last_patient = 0;
+            if (Globals._frmMain.CmbPatient.Items.Count > 0)
+                Globals._frmMain.CmbPatient.SelectedIndex = Properties.Settings.Default.Last_patient;
+            //
+            Application.DoEvents();
+        }
+        //***********************************************************************
+        // Convert from Epoch to local time
+        //***********************************************************************
+        public static DateTime GetDate(Int64 TimestampToConvert, Boolean Local)
+        {
+            // Local applies ToLocalTime, which treats a Utc or Unspecified kind as UTC.
+            if (!Local)
+                return Globals.mdtIniUnixDate.AddSeconds(TimestampToConvert);
+            else
+                return Globals.mdtIniUnixDate.AddSeconds(TimestampToConvert).ToLocalTime();
+        }
+        //***********************************************************************
+        // Convert from local time to Epoch
+        //***********************************************************************
+        public static Int64 GetUnixTimestamp(DateTime DateToConvert)
+        {
+            // Rebuilding the date drops the sub-second part and leaves the Kind Unspecified, so no
+            // time zone conversion is made. GetUnixTimestamp(GetDate(t, true)) equals t only where
+            // the local offset is zero.
+            DateTime Date2Convert = new DateTime(DateToConvert.Year, DateToConvert.Month, DateToConvert.Day, DateToConvert.Hour, DateToConvert.Minute, DateToConvert.Second);
+            return Convert.ToInt64(Date2Convert.Subtract(Globals.mdtIniUnixDate).TotalSeconds);
+        }
+        //***********************************************************************
+        // Clear all lists
+        //***********************************************************************
+        public static void ClearLists()
+        {
+            Globals.LstEventsPos.Clear();
+            Globals.LstEventsDesc.Clear();
+
+            Globals.LstPeaksPos.Clear();
+            Globals.LstRRdistances.Clear();
+            Globals.LstTypes.Clear();
+            
+            Globals.LstShapesPos.Clear();
+            Globals.LstBlockTypes.Clear();
+            
+            // Counts are zeroed in place, so the array keeps its length.
+            Array.Clear(Globals.lRRtypeCount, 0, Globals.lRRtypeCount.Length);
+
+        }
+        //***********************************************************************
+        //* Create ECG data structure from file name
+        //***********************************************************************
+        public static Globals.ECGexam_st ECG_File_Info(string sFileName)
+        {
+            Globals.ECGexam_st stECGexam = new Globals.ECGexam_st();
+            
+            FileInfo fi = new FileInfo(sFileName);
+
+            stECGexam.dRRmean = 0;
+            // Starts high so the first real RR value becomes the minimum.
+            stECGexam.dRRmin = 10000.00;
+            stECGexam.lRRMinDate = 0;
+            stECGexam.dRRmax = 0;
+            stECGexam.lRRmaxDate = 0;
+
+            stECGexam.sFilename = "";
+            stECGexam.bIsDirty = false;
+            stECGexam.bModified = false;
+
+            stECGexam.lFilesize = fi.Length;
+
+            // A zero-length file skips the header read. lEpoch then stays 0, so dDate is
+            // Globals.mdtIniUnixDate plus zero seconds.
+            if (fi.Length != 0)
+            {
+                stECGexam.sFilename = fi.Name;
+                stECGexam.sPath = fi.DirectoryName + "\\";
+                // Duration is the file size divided by 512. The value is doubled below for lo-res
+                // files, where the same bytes cover twice the time. For example, 1,024,000 bytes
+                // gives 2000 hi-res or 4000 lo-res.
+                stECGexam.lDuration = fi.Length / 512L;
+                //
+                // *** HEADER ***
+
+                // LEGGE HEADER DEL FILE PER DETERMINARE LA STRUTTURA DEI DATI (HIRES = 251 Hz, LORES = 125 Hz).
+                //
+                using (BinaryReader timeStampR = new BinaryReader(File.Open(sFileName, FileMode.Open)))
+                {
+                    // Header layout: 4 bytes skipped, then a 4-byte epoch read little-endian by
+                    // BinaryReader, then a flags byte whose bit 2 (0x04) marks hi-res.
+                    timeStampR.ReadUInt32();
+                    stECGexam.lEpoch = timeStampR.ReadUInt32();
+                    stECGexam.bHiRes = ((timeStampR.ReadByte() & 0x04) == 0x04); //4 = bit 2 = HiRes
+                }
+                //
+                // Check structure
+                // 
+                if (!stECGexam.bHiRes)
+                    stECGexam.lDuration = stECGexam.lDuration * 2;
+            }
+
+            stECGexam.dDate = GetDate(stECGexam.lEpoch, true);
+
+            return (stECGexam);
+        }
+
+        //***********************************************************************
+        //* Firmware upload on device
+        //***********************************************************************
+        public static void FW_Upload()
+        {
+            // Cancel is the default button, so pressing Enter does not start an upload.
+            if (MessageBox.Show(Globals.LgRM.GetString("FrmMain_Mn_58") + "\nVersion: " + Globals.stFWverDevice + " --> " + Globals.stFWverFile, Globals.LgRM.GetString("Msg_Device"), MessageBoxButtons.OKCancel,
+                                MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.OK)
+            {
+
+                // The serial port is released first so avrdude can open it.
+                Serial.SerialDisconnect();
+
+                string path = Directory.GetCurrentDirectory();
+                // avrdude.exe, avrdude.conf and the hex file are named relative to the arduino
+                // folder. The previous directory is restored afterwards.
+                Directory.SetCurrentDirectory(Application.StartupPath + "\\arduino");
+
+                Process process = new Process();
+                process.StartInfo.FileName = "avrdude.exe";
+                // Quotes are stripped from the port and the version so they cannot end the quoted
+                // arguments. avrdude writes "ECG Logger v<version>.hex" to flash (Intel hex) on an
+                // m328p through an stk500 programmer at 57600 baud.
+                process.StartInfo.Arguments = "-Cavrdude.conf -pm328p -cstk500 -P\"" + (Properties.Settings.Default.Com_Port ?? "").Replace("\"", "") + "\" -b57600 -Uflash:w:\"ECG Logger v" + (Globals.stFWverFile ?? "").Replace("\"", "") + ".hex\":i";
+                // avrdude runs in its own window with no captured output. WaitForExit blocks the
+                // UI thread until it ends.
+                process.StartInfo.UseShellExecute = true;
+                process.StartInfo.RedirectStandardOutput = false;
+                try
+                {
+                    process.Start();
+                    process.WaitForExit();
+                }
+                catch (Exception Ex)
+                {
+                    // Only failures to start or to wait for the process reach this message.
+                    MessageBox.Show(Ex.Message, "Firmware upgrade failed!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+
+                // This runs even after a failure, because the catch does not rethrow.
+                Directory.SetCurrentDirectory(path);
+
+                //
+                // Connect device
+                //
+                if (!Serial.Device_Connect(Properties.Settings.Default.Com_Port))
+                    Serial.Device_Search();
+
+
+            }
+
+        }
+        //***********************************************************************
+        //* Set interface
+        //***********************************************************************
+        public static void Set_Buttons()
+        {
+            //
+            // General
+            //
+            Globals._frmMain.BtPatient.Enabled = true;
+            Globals._frmMain.PatientToolStripMenuItem.Enabled = true;
+            Globals._frmMain.BtHistory.Enabled = true;
+            Globals._frmMain.HistoryToolStripMenuItem.Enabled = true;
+            Globals._frmMain.BtOpen.Enabled = true;
+            Globals._frmMain.OpenToolStripMenuItem.Enabled = true;
+            Globals._frmMain.BtSave.Enabled = false;
+            Globals._frmMain.SaveToolStripMenuItem.Enabled = false;
+            Globals._frmMain.MergeToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtInfo.Enabled = false;
+            Globals._frmMain.InfoToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtDevice.Enabled = true;
+            Globals._frmMain.DeviceSearchToolStripMenuItem.Enabled = true;
+            Globals._frmMain.BtHolter.Enabled = false;
+            Globals._frmMain.HolterModeToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtImport.Enabled = false;
+            Globals._frmMain.ImportToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtLive.Enabled = false;
+            Globals._frmMain.LiveModeToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtStart.Enabled = false;
+            Globals._frmMain.BtSound.Enabled = false;
+            Globals._frmMain.ECGBrowserViewToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtAnalyze.Enabled = false;
+            Globals._frmMain.AnalyzeToolStripMenuItem.Enabled = false;
+            Globals._frmMain.FilteringToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtRuler.Enabled = false;
+            Globals._frmMain.RulerToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtExport.Enabled = false;
+            Globals._frmMain.ExportToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtGraphics.Enabled = false;
+            Globals._frmMain.GraphicsViewToolStripMenuItem.Enabled = false;
+            Globals._frmMain.ReportViewToolStripMenuItem.Enabled = false;
+            Globals._frmMain.BtPreview.Enabled = true;
+            Globals._frmMain.PrintPreviewToolStripMenuItem.Enabled = true;
+            Globals._frmMain.BtAbout.Enabled = true;
+            Globals._frmMain.AboutToolStripMenuItem.Enabled = true;
+            Globals._frmMain.ConsoleToolStripMenuItem.Enabled = false;
+            Globals._frmMain.FWUploadToolStripMenuItem.Enabled = false;
+            Globals._frmMain.SegmentToolStripMenuItem.Enabled = false;
+            Globals._frmMain.GotoToolStripMenuItem.Enabled = false;
+            Globals._frmMain.NavigationToolStripMenuItem.Enabled = false;
+            Globals._frmMain.CmbPatient.Enabled = true;
+            Globals._frmMain.TabControl1.Enabled = true;
+            //
+            // Archivi presenti
+            //
+            if (Globals.bOpened)
+            {
+                Globals._frmMain.MergeToolStripMenuItem.Enabled = true;
+                Globals._frmMain.ECGBrowserViewToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtInfo.Enabled = true;
+                Globals._frmMain.InfoToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtRuler.Enabled = true;
+                Globals._frmMain.RulerToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtAnalyze.Enabled = true;
+                Globals._frmMain.AnalyzeToolStripMenuItem.Enabled = true;
+                Globals._frmMain.FilteringToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtExport.Enabled = true;
+                Globals._frmMain.ExportToolStripMenuItem.Enabled = true;
+                Globals._frmMain.SegmentToolStripMenuItem.Enabled = true;
+                Globals._frmMain.GotoToolStripMenuItem.Enabled = true;
+            }
+            //
+            // Analisi avvenuta
+            //
+            if (Globals.bAnalyzed)
+            {
+                // Graphics and the report view need lDuration of at least 720.
+                if (Globals.ECGexam.lDuration >= 720L)
+                {
+                    Globals._frmMain.BtGraphics.Enabled = true;
+                    Globals._frmMain.GraphicsViewToolStripMenuItem.Enabled = true;
+                    Globals._frmMain.ReportViewToolStripMenuItem.Enabled = true;
+                }
+                Globals._frmMain.NavigationToolStripMenuItem.Enabled = true;
+            }
+            //
+            // Dispositivo connesso
+            //
+            if (Serial.bDeviceConnected)
+            {
+                Globals._frmMain.BtLive.Enabled = true;
+                Globals._frmMain.LiveModeToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtHolter.Enabled = true;
+                Globals._frmMain.HolterModeToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtImport.Enabled = true;
+                Globals._frmMain.ImportToolStripMenuItem.Enabled = true;
+                Globals._frmMain.ConsoleToolStripMenuItem.Enabled = true;
+                Globals._frmMain.FWUploadToolStripMenuItem.Enabled = true;
+                Globals._frmMain.NoiseFilteringToolStripMenuItem.Enabled = true;
+            }
+            //
+            // Ha già aperto visualizzazione grafica
+            //
+            if (Globals.bECGliveDraw)
+            {
+                Globals._frmMain.TabControl1.SelectedTab = Globals._frmMain.TabECG;
+                Globals._frmMain.BtOpen.Enabled = false;
+                Globals._frmMain.OpenToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtDevice.Enabled = false;
+                Globals._frmMain.DeviceSearchToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtHolter.Enabled = false;
+                Globals._frmMain.HolterModeToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtImport.Enabled = false;
+                Globals._frmMain.ImportToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtLive.Enabled = true;
+                Globals._frmMain.LiveModeToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtStart.Enabled = true;
+                Globals._frmMain.StartRecordingToolStripMenuItem.Enabled = true;
+                Globals._frmMain.BtSound.Enabled = true;
+                Globals._frmMain.BtPatient.Enabled = false;
+                Globals._frmMain.PatientToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtPreview.Enabled = false;
+                Globals._frmMain.PrintPreviewToolStripMenuItem.Enabled = false;
+                Globals._frmMain.BtAbout.Enabled = false;
+                Globals._frmMain.AboutToolStripMenuItem.Enabled = false;
+                Globals._frmMain.CmbPatient.Enabled = false;
+                Globals._frmMain.TabControl1.Enabled = false;
+                Globals._frmMain.ConsoleToolStripMenuItem.Enabled = false;
+                Globals._frmMain.NoiseFilteringToolStripMenuItem.Enabled = false;
+                Globals._frmMain.FWUploadToolStripMenuItem.Enabled = false;
+                Globals._frmMain.onOffToolStripMenuItem.Text = Globals.LgRM.GetString("Disable");
+                //
+                // Ha già aperto Registrazione
+                //
+                if (Globals.bECGliveRec)
+                {
+                    Globals._frmMain.BtOpen.Enabled = false;
+                    Globals._frmMain.OpenToolStripMenuItem.Enabled = false;
+                    Globals._frmMain.ToolStripStatusLabel2.Text = Globals.LgRM.GetString("FrmMain_Code_03");
+                    Globals._frmMain.BtStart.Image = global::ECG_Logger_Viewer.Resources.stop_32;
+                    Globals._frmMain.BtStart.ToolTipText = Globals.LgRM.GetString("FrmMain_Bt_09");
+                    Globals._frmMain.StartRecordingToolStripMenuItem.Text = Globals.LgRM.GetString("FrmMain_Mn_21");
+                    // The chart must contain an annotation named "TaRecord".
+                    Globals._frmMain.ECG_Chart.Annotations["TaRecord"].Visible = true;
+                }
+                else
+                {
+                    Globals._frmMain.ToolStripStatusLabel2.Text = "";
+                    Globals._frmMain.BtStart.Image = global::ECG_Logger_Viewer.Resources.start_32;
+                    Globals._frmMain.BtStart.ToolTipText = Globals.LgRM.GetString("FrmMain_Bt_08");
+                    Globals._frmMain.StartRecordingToolStripMenuItem.Text = Globals.LgRM.GetString("FrmMain_Mn_20");
+                    Globals._frmMain.ECG_Chart.Annotations["TaRecord"].Visible = false;
+                }
+            }
+            else
+            {
+                Globals._frmMain.BtStart.Image = global::ECG_Logger_Viewer.Resources.start_32;
+                Globals._frmMain.BtStart.ToolTipText = Globals.LgRM.GetString("FrmMain_Bt_08");
+                Globals._frmMain.onOffToolStripMenuItem.Text = Globals.LgRM.GetString("Enable");
+                Globals._frmMain.StartRecordingToolStripMenuItem.Enabled = false;
+                Globals._frmMain.StartRecordingToolStripMenuItem.Text = Globals.LgRM.GetString("FrmMain_Mn_20");
+            }
+            //
+            // Modifiche ad archivio in corso
+            //
+            if (Globals.ECGexam.bIsDirty)
+            {
+                Globals._frmMain.BtSave.Enabled = true;
+                Globals._frmMain.SaveToolStripMenuItem.Enabled = true;
+            }
+            //
+            // Beep
+            //
+            Globals._frmMain.BtSound.Image = Properties.Settings.Default.Beep ? global::ECG_Logger_Viewer.Resources.sound_on_32 : global::ECG_Logger_Viewer.Resources.sound_off_32;
+        }
+    }
+}
