@@ -211,7 +211,7 @@ namespace ECG_Logger_Viewer {
         string stl = Path.GetDirectoryName(stt) + "\\" + Path.GetFileNameWithoutExtension(stt) + ".data";
         // The summary is read before drawing so that SetPeaks finds the peak lists for this file.
         if (File.Exists(stl)) {
-          Utility.Read_ECG_Data_File(stl);
+          Utility.Read_ECG_Data_File(stl, false);
           Plot.Update_Stats();
         }
         Utility.Set_Buttons();
@@ -605,7 +605,7 @@ namespace ECG_Logger_Viewer {
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisY.LabelStyle.Format = "{## ##0}";
 
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.Minimum = Globals.ECGexam.dDate.ToOADate();
-      Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.Maximum = Utility.GetDate(Globals.ECGexam.lEpoch + Globals.ECGexam.lDuration).ToOADate();
+      Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.Maximum = Utility.GetDate(Globals.ECGexam.lEpoch + Globals.ECGexam.lDuration, true).ToOADate();
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.MajorTickMark.Enabled = true;
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.MajorGrid.Interval = dLen;
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.MajorTickMark.Interval = dLen;

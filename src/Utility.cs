@@ -23,57 +23,57 @@ namespace ECG_Logger_Viewer
             // bDefault chooses between default settings and the stored ones. The value is returned
             // unchanged.
             if (bDefault)
-                Properties.Settings.Default.Reset();
+                Settings.Default.Reset();
             else
-                Properties.Settings.Default.Reload();
+                Settings.Default.Reload();
             //
             // Carica i colori dai parametri impostati da utente
             //
-            Globals.LstTypeColor[0] = Properties.Settings.Default.Artefact_color;
-            Globals.LstTypeColor[1] = Properties.Settings.Default.Normal_new_color;
-            Globals.LstTypeColor[2] = Properties.Settings.Default.Normal_color;
-            Globals.LstTypeColor[3] = Properties.Settings.Default.Brady_color;
-            Globals.LstTypeColor[4] = Properties.Settings.Default.Tachy_color;
-            Globals.LstTypeColor[5] = Properties.Settings.Default.Systole_color;
-            Globals.LstTypeColor[6] = Properties.Settings.Default.Pause_color;
+            Globals.LstTypeColor[0] = Settings.Default.Artefact_color;
+            Globals.LstTypeColor[1] = Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[2] = Settings.Default.Normal_color;
+            Globals.LstTypeColor[3] = Settings.Default.Brady_color;
+            Globals.LstTypeColor[4] = Settings.Default.Tachy_color;
+            Globals.LstTypeColor[5] = Settings.Default.Systole_color;
+            Globals.LstTypeColor[6] = Settings.Default.Pause_color;
             //
             // Imposta la cartella principale degli archivi
             //
-            Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Replace("\t", "").Replace("\r", "").Replace("\n", "");
+            Settings.Default.User_path = Settings.Default.User_path.Replace("\t", "").Replace("\r", "").Replace("\n", "");
             // The trailing backslash is removed so "\\ECG Logger" can be appended. For example,
             // "C:\Data\" becomes "C:\Data", then "C:\Data\ECG Logger\" if that folder exists.
-            if(!string.IsNullOrEmpty(Properties.Settings.Default.User_path))
-                if (Properties.Settings.Default.User_path.Last() == '\\')
-                    Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Remove(Properties.Settings.Default.User_path.Length - 1, 1);
+            if(!string.IsNullOrEmpty(Settings.Default.User_path))
+                if (Settings.Default.User_path.Last() == '\\')
+                    Settings.Default.User_path = Settings.Default.User_path.Remove(Settings.Default.User_path.Length - 1, 1);
             // A missing folder falls back to Documents under USERPROFILE.
-            if (!Directory.Exists(Properties.Settings.Default.User_path))
-                Properties.Settings.Default.User_path = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
-            if (Directory.Exists(Properties.Settings.Default.User_path + "\\ECG Logger"))
-                Properties.Settings.Default.User_path += "\\ECG Logger\\";
+            if (!Directory.Exists(Settings.Default.User_path))
+                Settings.Default.User_path = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
+            if (Directory.Exists(Settings.Default.User_path + "\\ECG Logger"))
+                Settings.Default.User_path += "\\ECG Logger\\";
             // The result always ends with a backslash, so file names can be appended directly.
-            if (!string.IsNullOrEmpty(Properties.Settings.Default.User_path))
-                if (Properties.Settings.Default.User_path.Last() != '\\')
-                    Properties.Settings.Default.User_path = Properties.Settings.Default.User_path + "\\";
+            if (!string.IsNullOrEmpty(Settings.Default.User_path))
+                if (Settings.Default.User_path.Last() != '\\')
+                    Settings.Default.User_path = Settings.Default.User_path + "\\";
             //
             // Imposta la cartella per i files di report
             //
-            Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Replace("\t", "").Replace("\r", "").Replace("\n", "");
-            if(!string.IsNullOrEmpty(Properties.Settings.Default.Viewer_folder))
-                if (Properties.Settings.Default.Viewer_folder.Last() == '\\')
-                    Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Remove(Properties.Settings.Default.Viewer_folder.Length - 1, 1);
-            if (!Directory.Exists(Properties.Settings.Default.Viewer_folder))
-                Properties.Settings.Default.Viewer_folder = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
-            if (!string.IsNullOrEmpty(Properties.Settings.Default.Viewer_folder))
-                if (Properties.Settings.Default.Viewer_folder.Last() != '\\')
-                    Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder + "\\";
+            Settings.Default.Viewer_folder = Settings.Default.Viewer_folder.Replace("\t", "").Replace("\r", "").Replace("\n", "");
+            if(!string.IsNullOrEmpty(Settings.Default.Viewer_folder))
+                if (Settings.Default.Viewer_folder.Last() == '\\')
+                    Settings.Default.Viewer_folder = Settings.Default.Viewer_folder.Remove(Settings.Default.Viewer_folder.Length - 1, 1);
+            if (!Directory.Exists(Settings.Default.Viewer_folder))
+                Settings.Default.Viewer_folder = Environment.GetEnvironmentVariable("USERPROFILE") + "\\Documents";
+            if (!string.IsNullOrEmpty(Settings.Default.Viewer_folder))
+                if (Settings.Default.Viewer_folder.Last() != '\\')
+                    Settings.Default.Viewer_folder = Settings.Default.Viewer_folder + "\\";
 						
 			// Conversion and Offset are kept within -4 to 4. Values outside that range are reset
 			// to 1 and 0.
-			if (Math.Abs(Properties.Settings.Default.Conversion) > 4)
-				Properties.Settings.Default.Conversion = 1;
+			if (Math.Abs(Settings.Default.Conversion) > 4)
+				Settings.Default.Conversion = 1;
 
-			if (Math.Abs(Properties.Settings.Default.Offset) > 4)
-				Properties.Settings.Default.Offset = 0;
+			if (Math.Abs(Settings.Default.Offset) > 4)
+				Settings.Default.Offset = 0;
 
 			// Saves the values just adjusted.
 			Write_Params();
@@ -89,30 +89,30 @@ namespace ECG_Logger_Viewer
             //
             // Carica i parametri ed i colori impostati da utente
             //
-            Globals.LstTypeColor[0] = Properties.Settings.Default.Artefact_color;
-            Globals.LstTypeColor[1] = Properties.Settings.Default.Normal_new_color;
-            Globals.LstTypeColor[2] = Properties.Settings.Default.Normal_color;
-            Globals.LstTypeColor[3] = Properties.Settings.Default.Brady_color;
-            Globals.LstTypeColor[4] = Properties.Settings.Default.Tachy_color;
-            Globals.LstTypeColor[5] = Properties.Settings.Default.Systole_color;
-            Globals.LstTypeColor[6] = Properties.Settings.Default.Pause_color;
+            Globals.LstTypeColor[0] = Settings.Default.Artefact_color;
+            Globals.LstTypeColor[1] = Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[2] = Settings.Default.Normal_color;
+            Globals.LstTypeColor[3] = Settings.Default.Brady_color;
+            Globals.LstTypeColor[4] = Settings.Default.Tachy_color;
+            Globals.LstTypeColor[5] = Settings.Default.Systole_color;
+            Globals.LstTypeColor[6] = Settings.Default.Pause_color;
             //
             // Imposta la cartella principale degli archivi
             //
-            Properties.Settings.Default.User_path = Properties.Settings.Default.User_path.Replace("\n", "").Replace("\r", "").Replace("\t", "");
+            Settings.Default.User_path = Settings.Default.User_path.Replace("\n", "").Replace("\r", "").Replace("\t", "");
             // Path.GetDirectoryName on a path that ends in a backslash returns the same path
             // without it, so "C:\Data\ECG Logger\" is kept as it is. The stored path must already
             // end in a backslash, or its last folder is dropped.
-            if (Properties.Settings.Default.User_path != string.Empty) Properties.Settings.Default.User_path = Path.GetDirectoryName(Properties.Settings.Default.User_path) + "\\";
+            if (Settings.Default.User_path != string.Empty) Settings.Default.User_path = Path.GetDirectoryName(Settings.Default.User_path) + "\\";
             //
             // Imposta la cartella per i report
             //
-            Properties.Settings.Default.Viewer_folder = Properties.Settings.Default.Viewer_folder.Replace("\n", "").Replace("\r", "").Replace("\t", "");
-            if (Properties.Settings.Default.Viewer_folder != string.Empty) Properties.Settings.Default.Viewer_folder = Path.GetDirectoryName(Properties.Settings.Default.Viewer_folder) + "\\";
+            Settings.Default.Viewer_folder = Settings.Default.Viewer_folder.Replace("\n", "").Replace("\r", "").Replace("\t", "");
+            if (Settings.Default.Viewer_folder != string.Empty) Settings.Default.Viewer_folder = Path.GetDirectoryName(Settings.Default.Viewer_folder) + "\\";
             //
             // Salva parametri
             //
-            Properties.Settings.Default.Save();
+            Settings.Default.Save();
         }
         //*********************************************************************************************
         // READ ECG DATA from file
@@ -290,16 +290,16 @@ namespace ECG_Logger_Viewer
             //
             contents.Add("[PARAMS]");
             // The reader keeps only the first ';' field of each of these lines.
-            contents.Add(Properties.Settings.Default.Max_HF.ToString());
-            contents.Add(Properties.Settings.Default.Min_BF.ToString());
-            contents.Add(Properties.Settings.Default.Max_BF.ToString());
-            contents.Add(Properties.Settings.Default.Min_ADC.ToString());
-            contents.Add(Properties.Settings.Default.Max_ADC.ToString());
-            contents.Add(Properties.Settings.Default.Refractory.ToString());
-            contents.Add(Properties.Settings.Default.Extrasystole.ToString());
-            contents.Add(Properties.Settings.Default.Pause.ToString());
-            contents.Add(Properties.Settings.Default.Bradycardia.ToString());
-            contents.Add(Properties.Settings.Default.Tachycardia.ToString());
+            contents.Add(Settings.Default.Max_HF.ToString());
+            contents.Add(Settings.Default.Min_BF.ToString());
+            contents.Add(Settings.Default.Max_BF.ToString());
+            contents.Add(Settings.Default.Min_ADC.ToString());
+            contents.Add(Settings.Default.Max_ADC.ToString());
+            contents.Add(Settings.Default.Refractory.ToString());
+            contents.Add(Settings.Default.Extrasystole.ToString());
+            contents.Add(Settings.Default.Pause.ToString());
+            contents.Add(Settings.Default.Bradycardia.ToString());
+            contents.Add(Settings.Default.Tachycardia.ToString());
             //
             // STATS
             //
@@ -356,7 +356,7 @@ namespace ECG_Logger_Viewer
             //
             string stPatient;
             // Each subfolder of User_path that lacks the System attribute counts as one patient.
-            var PatientList = new DirectoryInfo(Properties.Settings.Default.User_path).GetDirectories()
+            var PatientList = new DirectoryInfo(Settings.Default.User_path).GetDirectories()
                                                                                       .Where(a => (a.Attributes & FileAttributes.System) == 0)
                                                                                       .Select(a => a.FullName);
             foreach (var Patient in PatientList)
@@ -368,9 +368,9 @@ namespace ECG_Logger_Viewer
                 iIDX++;
             }
             //
-            if (Properties.Settings.Default.Last_patient > Globals._frmMain.CmbPatient.Items.Count - 1) Properties.Settings.Default.Last_patient = 0;
+            if (Settings.Default.Last_patient > Globals._frmMain.CmbPatient.Items.Count - 1) Settings.Default.Last_patient = 0;
             if (Globals._frmMain.CmbPatient.Items.Count > 0)
-                Globals._frmMain.CmbPatient.SelectedIndex = Properties.Settings.Default.Last_patient;
+                Globals._frmMain.CmbPatient.SelectedIndex = Settings.Default.Last_patient;
             //
             Application.DoEvents();
         }
@@ -495,7 +495,7 @@ namespace ECG_Logger_Viewer
                 // Quotes are stripped from the port and the version so they cannot end the quoted
                 // arguments. avrdude writes "ECG Logger v<version>.hex" to flash (Intel hex) on an
                 // m328p through an stk500 programmer at 57600 baud.
-                process.StartInfo.Arguments = "-Cavrdude.conf -pm328p -cstk500 -P\"" + (Properties.Settings.Default.Com_Port ?? "").Replace("\"", "") + "\" -b57600 -Uflash:w:\"ECG Logger v" + (Globals.stFWverFile ?? "").Replace("\"", "") + ".hex\":i";
+                process.StartInfo.Arguments = "-Cavrdude.conf -pm328p -cstk500 -P\"" + (Settings.Default.Com_Port ?? "").Replace("\"", "") + "\" -b57600 -Uflash:w:\"ECG Logger v" + (Globals.stFWverFile ?? "").Replace("\"", "") + ".hex\":i";
                 // avrdude runs in its own window with no captured output. WaitForExit blocks the
                 // UI thread until it ends.
                 process.StartInfo.UseShellExecute = true;
@@ -517,7 +517,7 @@ namespace ECG_Logger_Viewer
                 //
                 // Connect device
                 //
-                if (!Serial.Device_Connect(Properties.Settings.Default.Com_Port))
+                if (!Serial.Device_Connect(Settings.Default.Com_Port))
                     Serial.Device_Search();
 
 
@@ -696,7 +696,7 @@ namespace ECG_Logger_Viewer
             //
             // Beep
             //
-            Globals._frmMain.BtSound.Image = Properties.Settings.Default.Beep ? global::ECG_Logger_Viewer.Resources.sound_on_32 : global::ECG_Logger_Viewer.Resources.sound_off_32;
+            Globals._frmMain.BtSound.Image = Settings.Default.Beep ? global::ECG_Logger_Viewer.Resources.sound_on_32 : global::ECG_Logger_Viewer.Resources.sound_off_32;
         }
     }
 }

@@ -3,7 +3,6 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using ECG_Logger_Viewer.My.Resources;
 namespace ECG_Logger_Viewer
 {
     public partial class frmInfo : System.Windows.Forms.Form

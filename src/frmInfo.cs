@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ECG_Logger_Viewer.My.Resources;
 
 namespace ECG_Logger_Viewer
 {

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms.DataVisualization.Charting;
-using ECG_Logger_Viewer.Properties;
 
 namespace ECG_Logger_Viewer
 {

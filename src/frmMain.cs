@@ -1,4 +1,3 @@
-using ECG_Logger_Viewer.My.Resources;
 using System;
 using System.IO;
 using System.Drawing;
