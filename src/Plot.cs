@@ -169,7 +169,7 @@ namespace ECG_Logger_Viewer {
         Globals.ECGexam = Utility.ECG_File_Info(stt);
 
         // A zero duration stops the load before any state is marked as opened.
-        if (Globals.ECGexam.lDuration == 0) return;
+        if (Globals.ECGexam.lDuration == 0) { Globals._frmMain.Cursor = Cursors.Default; return; }
 
         Globals.bOpened = true;
         Utility.Set_Buttons();

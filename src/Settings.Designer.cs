@@ -13,6 +13,13 @@ namespace ECG_Logger_Viewer
             }
         }
 
+        public Settings()
+        {
+            // Mono saves a setting that still holds its default value as empty text: each setting
+            // is given its own value before saving, so that the value itself is written.
+            SettingsSaving += (sender, e) => { foreach (global::System.Configuration.SettingsProperty p in Properties) this[p.Name] = this[p.Name]; };
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.ComponentModel.TypeConverter(typeof(OptionConverter))]
         [global::System.Configuration.DefaultSettingValueAttribute("en-US")]

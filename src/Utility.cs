@@ -205,9 +205,6 @@ namespace ECG_Logger_Viewer
                                 Globals.LstPeaksPos.Add(Convert.ToInt64(wrds[0]));
                                 Globals.LstTypes.Add((Int64)Convert.ToInt32(wrds[1]));
                                 Globals.LstRRdistances.Add((Int64)Convert.ToInt32(wrds[2]));
-                                // The type value is used as an index into lRRtypeCount, so it must
-                                // be below the length of the stats line read in [STATS].
-                                Globals.lRRtypeCount[Convert.ToInt64(wrds[1])]++;
                                 break;
                         }
                     }

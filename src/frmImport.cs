@@ -284,7 +284,7 @@ namespace ECG_Logger_Viewer
                 return false;
 			}
 
-			imported = new byte[this.count + 1];
+			imported = new byte[this.count];
 			bytesRead = 0;
 			currentFill = 0;
 			remaining = (int)this.count;

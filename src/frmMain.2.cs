@@ -41,7 +41,7 @@ namespace ECG_Logger_Viewer
                     MemoryStream test = new MemoryStream();
                     Globals.streamECG.Position = 0;
                     Globals.streamECG.CopyTo(test);
-                    test.Position = Globals.streamECG.Length - 1;
+                    test.Position = Globals.streamECG.Length;
                     Globals.streamBuffer = new MemoryStream(File.ReadAllBytes(OpenFileDialog1.FileName));
                     Globals.streamBuffer.CopyTo(test);
                     Globals.streamECG = new MemoryStream();
@@ -405,6 +405,9 @@ namespace ECG_Logger_Viewer
 
         private void PrintPreviewToolStripMenuItemClick(object sender, EventArgs e)
         {
+            // Mono's preview and print dialogs wrap the document's controller and keep it, so each
+            // job starts from a plain one (else a print after a preview only redraws the preview).
+            PrintDocument1.PrintController = new StandardPrintController();
             PrintPreviewDialog1.Document = PrintDocument1;
             PrintPreviewDialog1.ShowDialog();
         }
@@ -414,6 +417,7 @@ namespace ECG_Logger_Viewer
 
         private void PrintToolStripMenuItemClick(object sender, EventArgs e)
         {
+            PrintDocument1.PrintController = new StandardPrintController();
             PrintDialog1.Document = PrintDocument1;
             if (PrintDialog1.ShowDialog() == DialogResult.OK) PrintDocument1.Print();
         }

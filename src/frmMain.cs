@@ -202,7 +202,7 @@ namespace ECG_Logger_Viewer
             if (Globals.ECGexam.bIsDirty)
             {
                 //message : closing current file ?
-                if (MessageBox.Show(Globals.LgRM.GetString("FrmMain_Code_01"), Globals.LgRM.GetString("Msg_Info"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.OK)
+                if (MessageBox.Show(Globals.LgRM.GetString("FrmMain_Code_01"), Globals.LgRM.GetString("Msg_Info"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel)
                 {
                     // not saved
                     return;

@@ -47,6 +47,7 @@ namespace ECG_Logger_Viewer.Tests
                                 watch.Tick += (s, e) => Watch();
                                 watch.Start();
                                 main.Show();
+                                if (main.IsDisposed) throw new Exception("the main window closed while it loaded");
                             }
                             catch (Exception ex) { startError = ex; }
                             ready.Set();
@@ -56,6 +57,8 @@ namespace ECG_Logger_Viewer.Tests
                         thread.IsBackground = true;
                         thread.Start();
                         ready.WaitOne();
+                        // disposed on the UI thread at the end, not left to Mono's finalizers
+                        AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { main.Invoke((MethodInvoker)main.Dispose); } catch (Exception) { } };
                     }
                     if (startError != null) throw new Exception("the main window did not start", startError);
                     return main;
