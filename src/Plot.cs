@@ -763,8 +763,7 @@ namespace ECG_Logger_Viewer {
       Globals._frmMain.ECG_Chart.ChartAreas[0].AxisY.MajorGrid.LineColor = clrLight;
       Globals._frmMain.ECG_Chart.ChartAreas[0].AxisY.MinorGrid.LineColor = clrMinor;
 
-      // Only browser areas 1 to 9 are recoloured here.
-      for (int i = 1; i <= 9; i++) {
+      for (int i = 0; i <= 9; i++) {
         Globals._frmMain.BROWSER_Chart.ChartAreas[i].BorderColor = clrLight;
         Globals._frmMain.BROWSER_Chart.ChartAreas[i].AxisX.MajorGrid.LineColor = clrMinor;
         Globals._frmMain.BROWSER_Chart.ChartAreas[i].AxisY.MajorGrid.LineColor = clrMinor;

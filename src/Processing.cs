@@ -142,7 +142,6 @@ namespace ECG_Logger_Viewer
             bool bNew = false;
 
             Globals.intRRdistancePrev = 0;
-            Globals.intRRtypePrev = 0;
             for (int j = 0; j <= Globals.LstPeaksPos.Count - 1; j++)
             {
                 lPos = Globals.LstPeaksPos[j];
@@ -200,7 +199,6 @@ namespace ECG_Logger_Viewer
                 Globals.LstRRdistances.Add(Globals.intRRdistance);
                 Globals.lRRtypeCount[Globals.intRRtype]++;
                 Globals.intRRdistancePrev = Globals.intRRdistance;
-                Globals.intRRtypePrev = Globals.intRRtype;
             }
         }
 

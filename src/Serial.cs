@@ -11,8 +11,21 @@ namespace ECG_Logger_Viewer
     /// </summary>
     public static class Serial
     {
-        public static SerialPort ComSerialPort = new SerialPort();
+        public static ComPort ComSerialPort = new ComPort();
         public static bool bDeviceConnected;
+
+        /// <summary>
+        /// Mono's SerialPort.ReadExisting throws TimeoutException when nothing is waiting (it
+        /// reads 0 bytes with the read timeout), where the framework returns "". The callers
+        /// (frmConsole, Plot) poll it, so it returns "" here too.
+        /// </summary>
+        public class ComPort : SerialPort
+        {
+            public new string ReadExisting()
+            {
+                return BytesToRead > 0 ? base.ReadExisting() : "";
+            }
+        }
 
         //***********************************************************************
         //* Prepare the port from the user settings

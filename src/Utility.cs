@@ -241,10 +241,9 @@ namespace ECG_Logger_Viewer
                     for (intX = 0; intX <= Convert.ToInt64(Convert.ToInt64(Globals.ECGexam.lDuration)) * 250L - 1; intX++)
                     {
                         // Peak positions must be ascending and each must equal a sample index, or
-                        // intD stops advancing. The bounds test comes second, so LstPeaksPos[intD]
-                        // is read first; intD never passes the last index, so that read stays in
-                        // range and the last peak is never consumed.
-                        if (Globals.LstPeaksPos[intD] == intX && intD < Globals.LstPeaksPos.Count - 1)
+                        // intD stops advancing. The bounds test comes first, so LstPeaksPos[intD]
+                        // is read only while a peak is left, and the last peak is consumed too.
+                        if (intD <= Globals.LstPeaksPos.Count - 1 && Globals.LstPeaksPos[intD] == intX)
                         {
                             Globals.intRRtype = (int)Globals.LstTypes[intD];
                             intD++;

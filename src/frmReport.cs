@@ -80,7 +80,7 @@ namespace ECG_Logger_Viewer
                 NoSamples = Globals.lRRtypeCount[2];
                 szText = szText + Globals.LgRM.GetString("FrmReport_11") + "\t" + Globals.LgRM.GetString("FrmReport_18") + "\t" + Globals.LgRM.GetString("FrmReport_19") + "\t "
                     + Globals.LgRM.GetString("FrmReport_20") + "\n";
-                szText += "────────────────────────────────────────────────────────────";
+                szText += "────────────────────────────────────────────────────────────\n";
                           
                 szText = szText + Globals.LgRM.GetString("FrmReport_12") + "\t" + string.Format("{0,7:### ##0}", NoSamples) + "\n";
                 szText = szText + Globals.LgRM.GetString("FrmReport_13") + "\t" + Processing.ECG_Stats(5) + "\n";
@@ -117,7 +117,7 @@ namespace ECG_Logger_Viewer
                 szText = szText + "\n---\n\n";
 
                 szText = szText + "Max_HF : \t\t" + Globals.LstParams[0] + "\n";
-                szText = szText + "Max_BF : \t\t" + Globals.LstParams[1] + "\n";
+                szText = szText + "Min_BF : \t\t" + Globals.LstParams[1] + "\n";
                 szText = szText + "Max_BF : \t\t" + Globals.LstParams[2] + "\n";
                 szText = szText + "Min_ADC : \t\t" + Globals.LstParams[3] + "\n";
                 szText = szText + "Max_ADC : \t\t" + Globals.LstParams[4] + "\n";

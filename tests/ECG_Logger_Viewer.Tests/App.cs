@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -18,6 +19,9 @@ namespace ECG_Logger_Viewer.Tests
     /// </summary>
     public static class App
     {
+        [DllImport("libc")]
+        static extern void _exit(int status);
+
         static frmMain main;
         static Exception startError;
         static readonly object gate = new object();
@@ -26,7 +30,7 @@ namespace ECG_Logger_Viewer.Tests
         public static readonly List<string> Messages = new List<string>();
         /// <summary>Buttons that the next message boxes are answered with (OK or Yes when empty).</summary>
         public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
-        /// <summary>Called once with each modal form (not a message box) that opens while it is set.</summary>
+        /// <summary>Called with each modal form (not a message box) that opens while it is set.</summary>
         public static Action<Form> OnDialog;
 
         public static frmMain Main
@@ -57,8 +61,8 @@ namespace ECG_Logger_Viewer.Tests
                         thread.IsBackground = true;
                         thread.Start();
                         ready.WaitOne();
-                        // disposed on the UI thread at the end, not left to Mono's finalizers
-                        AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { main.Invoke((MethodInvoker)main.Dispose); } catch (Exception) { } };
+                        // Mono's finalizers of forms crash or hang at the end: the run ends without them
+                        AppDomain.CurrentDomain.ProcessExit += (s, e) => { Console.Out.Flush(); _exit(Environment.ExitCode); };
                     }
                     if (startError != null) throw new Exception("the main window did not start", startError);
                     return main;
@@ -99,6 +103,8 @@ namespace ECG_Logger_Viewer.Tests
 
         static void Watch()
         {
+            // a form shown again (Mono reuses the file dialogs) is handed over again
+            seen.RemoveWhere(f => !f.Visible);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (form == main || !form.Visible || seen.Contains(form)) continue;
@@ -114,7 +120,9 @@ namespace ECG_Logger_Viewer.Tests
                 else if (form.Modal && OnDialog != null)
                 {
                     seen.Add(form);
-                    OnDialog(form);
+                    // posted, so that the message boxes it opens are answered by this timer too
+                    var handler = OnDialog;
+                    form.BeginInvoke((MethodInvoker)(() => handler(form)));
                 }
             }
         }

@@ -28,6 +28,7 @@ namespace ECG_Logger_Viewer.Tests
         {
             socat.Kill();
             socat.WaitForExit(2000);
+            Directory.Delete(Dir, true);
         }
     }
 
@@ -70,6 +71,8 @@ namespace ECG_Logger_Viewer.Tests
                 Settings.Default.User_path = savedUser;
             });
             if (logger != null) { logger.Kill(); logger.WaitForExit(2000); }
+            Directory.Delete(card, true);
+            Directory.Delete(user, true);
         }
 
         /// <summary>Starts the logger stand-in on a card holding a 60 BPM recording data01.hlr.</summary>
@@ -97,6 +100,23 @@ namespace ECG_Logger_Viewer.Tests
         static void Later(Action action)
         {
             App.Main.BeginInvoke((MethodInvoker)(() => action()));
+        }
+
+        /// <summary>
+        /// Runs the action on the next action the program shows modally (the form's own and its
+        /// message boxes), posted so that the dialogs it opens are answered in turn; what it throws
+        /// is thrown by the action that opened it.
+        /// </summary>
+        static void Dialogs(Action open, Action<Form> handle)
+        {
+            Exception error = null;
+            App.OnDialog = f => f.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { handle(f); } catch (Exception ex) { error = ex; f.Close(); }
+            }));
+            App.Do(open);
+            App.OnDialog = null;
+            if (error != null) throw new Exception("in " + error.TargetSite, error);
         }
 
         static object Field(object o, string name)
@@ -210,15 +230,14 @@ namespace ECG_Logger_Viewer.Tests
             });
             string space = null;
             int battery = -1;
-            App.OnDialog = f =>
+            long now = Utility.GetUnixTimestamp(DateTime.UtcNow);
+            Dialogs(() => App.Main.HolterModeToolStripMenuItem.PerformClick(), f =>
             {
                 var holter = (frmHolter)f;
                 space = holter.LbSpace.Text;
                 battery = holter.ProgressBar1.Value;
                 holter.OK_Button.PerformClick();
-            };
-            long now = Utility.GetUnixTimestamp(DateTime.UtcNow);
-            App.Do(() => App.Main.HolterModeToolStripMenuItem.PerformClick());
+            });
             Assert.Equal("99%", space);
             Assert.Equal(83, battery); // NiMH, (5123 - 4500) / 7.5
             Assert.Single(App.Messages); // the confirmation, answered OK
@@ -245,7 +264,7 @@ namespace ECG_Logger_Viewer.Tests
             string saved = user + "copy.hlr", info = null;
             string[] listed = null, left = null;
             bool infoKept = true;
-            App.OnDialog = f =>
+            Dialogs(() => App.Main.ImportToolStripMenuItem.PerformClick(), f =>
             {
                 if (f is frmLog log) { info = log.RtLog.Text; log.BtClose.PerformClick(); return; }
                 if (!(f is frmImport import)) { FileDialog(f, saved); return; }
@@ -260,8 +279,7 @@ namespace ECG_Logger_Viewer.Tests
                 import.DeleteInfoFileToolStripMenuItem.PerformClick();
                 infoKept = File.Exists(card + "data__.txt");
                 import.BtClose.PerformClick();
-            };
-            App.Do(() => App.Main.ImportToolStripMenuItem.PerformClick());
+            });
 
             // rows read "date time   name   size"; the info file is kept out of the list
             Assert.Equal(2, listed.Length);
@@ -282,13 +300,12 @@ namespace ECG_Logger_Viewer.Tests
             StartLogger();
             Search();
             bool done = true;
-            App.OnDialog = f =>
+            Dialogs(() => App.Main.BtImport.PerformClick(), f =>
             {
                 var import = (frmImport)f;
                 done = import.FileDump("09", user + "none.hlr");
                 import.BtClose.PerformClick();
-            };
-            App.Do(() => App.Main.BtImport.PerformClick());
+            });
             Assert.False(done);
             Assert.False(File.Exists(user + "none.hlr"));
             Assert.Single(App.Messages);
@@ -332,8 +349,7 @@ namespace ECG_Logger_Viewer.Tests
             Assert.True(Until(() => App.Main.ToolStripStatusLabel2.Text == "" && App.Main.BtSave.Enabled));
 
             string path = user + "live.hlr";
-            App.OnDialog = f => FileDialog(f, path);
-            App.Do(() => App.Main.SaveToolStripMenuItem.PerformClick());
+            Dialogs(() => App.Main.SaveToolStripMenuItem.PerformClick(), f => FileDialog(f, path));
             byte[] file = File.ReadAllBytes(path);
             Assert.Equal(0, file.Length % 512);
             Assert.Equal(start + 1, BitConverter.ToUInt32(file, 512 + 4));

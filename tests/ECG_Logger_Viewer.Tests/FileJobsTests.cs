@@ -352,6 +352,22 @@ namespace ECG_Logger_Viewer.Tests
         }
 
         [Fact]
+        public void LowResolutionSegmentCountsTwoSecondBlocks()
+        {
+            string src = Recording.Make(dir + "lo.hlr", 120, hiRes: false), dest = dir + "seg.hlr";
+            Jobs.Open(src);
+            App.Do(() => M.HScrollBar1.Value = 30);
+            Jobs.Click(m => m.StartSegmentToolStripMenuItem);
+            App.Do(() => M.HScrollBar1.Value = 90);
+            Jobs.Click(m => m.EndSegmentToolStripMenuItem);
+            Jobs.Files(dest);
+            Jobs.Click(m => m.SaveSegmentToolStripMenuItem);
+
+            Assert.EndsWith("(30 blocks)", App.Messages.Single());
+            Assert.Equal(File.ReadAllBytes(src).Skip(15 * 512).Take(30 * 512), File.ReadAllBytes(dest));
+        }
+
+        [Fact]
         public void ExportEscapeAsksAndStopsBeforeTheEnd()
         {
             Jobs.Open(Recording.Make(dir + "a.hlr", 1800));

@@ -72,6 +72,8 @@ namespace ECG_Logger_Viewer.Tests
             Jobs.Click(m => m.ECGTapeViewToolStripMenuItem);
             Assert.Same(Tab("TabECG"), Shown);
             Assert.Equal(new[] { 1, 30 }, App.Do(() => new[] { M.HScrollBar1.SmallChange, M.HScrollBar1.LargeChange }));
+            DoubleClick(M.ECG_Chart, 300, 300);
+            Assert.Same(Tab("TabBROWSER"), Shown);
         }
 
         [Fact]
@@ -170,6 +172,8 @@ namespace ECG_Logger_Viewer.Tests
                 Jobs.Click(m => m.PreferencesToolStripMenuItem);
                 Assert.Equal(new[] { Color.LightGreen, Color.PaleGreen }, App.Do(() => new[] {
                     M.ECG_Chart.ChartAreas[0].AxisX.MajorGrid.LineColor, M.ECG_Chart.ChartAreas[0].AxisY.MinorGrid.LineColor }));
+                for (int row = 0; row < 10; row++)
+                    Assert.Equal(Color.PaleGreen, App.Do(() => M.BROWSER_Chart.ChartAreas[row].AxisX.MajorGrid.LineColor));
                 App.Do(() => Settings.Default.Reload());
                 Assert.Equal("Set Green", Settings.Default.Grid_Color);
             }
