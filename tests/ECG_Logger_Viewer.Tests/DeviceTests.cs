@@ -246,7 +246,8 @@ namespace ECG_Logger_Viewer.Tests
             // recording runs into a new data01.hlr (one block every two seconds)
             Assert.False(File.Exists(card + "data02.hlr"));
             Assert.InRange(long.Parse(System.Text.RegularExpressions.Regex.Match(CardLog(), @" T(\d+)\r\n").Groups[1].Value), now, now + 5);
-            Assert.Contains(" PARAMS;" + (int)(Settings.Default.Batt_Convert * 1000) + ";" + Settings.Default.D_Max_HF + ";", CardLog());
+            string prms = " PARAMS;" + (int)(Settings.Default.Batt_Convert * 1000) + ";" + Settings.Default.D_Max_HF + ";";
+            Assert.True(Until(() => CardLog().Contains(prms), 5000), CardLog());
             Assert.True(Until(() => new FileInfo(card + "data01.hlr").Length >= 512, 5000));
             byte[] block = File.ReadAllBytes(card + "data01.hlr");
             Assert.Equal(500, BitConverter.ToUInt16(block, 0));
@@ -376,7 +377,8 @@ namespace ECG_Logger_Viewer.Tests
             Assert.Equal(!on, App.Do(() => App.Main.NoiseFilteringToolStripMenuItem.Checked));
             App.Do(() => App.Main.NoiseFilteringToolStripMenuItem.PerformClick());
             Assert.Equal(on, Globals.bNoiseFilter);
-            Assert.Matches(on ? "FILTER OFF\r\n.* FILTER ON\r\n$" : "FILTER ON\r\n.* FILTER OFF\r\n$", CardLog());
+            string both = on ? "FILTER OFF\r\n.* FILTER ON\r\n$" : "FILTER ON\r\n.* FILTER OFF\r\n$";
+            Assert.True(Until(() => System.Text.RegularExpressions.Regex.IsMatch(CardLog(), both), 5000), CardLog());
         }
 
         [Fact]
