@@ -23,73 +23,27 @@ namespace ECG_Logger_Viewer
             var bProcess = false;
             var SampleRate = 0;
             var i = 0;
-            int iADC;
             long lPeak;
             List<ushort> LstData = new List<ushort>();
 
             // ----------------------------------------------------------------
             // initialize processing
             // ----------------------------------------------------------------
-            Globals.bEsc = false;
             Clear_Beats();
             Pan_Tompkins.Init_QRS();
 
-            // update and display status bar
-            Globals._frmMain.ProgressBar1.Maximum = (int)inStream.Length;
-            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
-            Globals._frmMain.LbProgress.Text = Globals.LgRM.GetString("Processing_01");
-            Globals._frmMain.ProgressBar1.Value = 0;
-            Globals._frmMain.ProgressBar1.Visible = true;
-            Globals._frmMain.Panel1.Visible = true;
-            Globals._frmMain.Select();
-            Application.DoEvents();
-
             try
             {
+                SampleRate = Read_Samples(inStream, "Processing_01", LstData);
                 // ----------------------------------------------------------------
-                // read the samples and find the R peaks
+                // find the R peaks: 250 samples a second either way, so a sample's index is its
+                // position in time; 8-bit samples are multiplied by 4 onto the 10-bit range
                 // ----------------------------------------------------------------
-                Globals.objBR = new BinaryReader(inStream);
-                Globals.objBR.BaseStream.Seek(0, SeekOrigin.Begin);
-                // Whole blocks only, as Plot.Draw_File_Points reads them, so that each block
-                // drawn has its entry in LstBlockTypes.
-                while (Globals.objBR.BaseStream.Position <= Globals.objBR.BaseStream.Length - Globals.SDC_BLOCK_SIZE)
+                for (i = 0; i <= LstData.Count - 1 && !Globals.bEsc; i++)
                 {
-                    // === block header is 12 bytes
-                    Globals.ECGblock.count = Globals.objBR.ReadUInt16();
-                    Globals.ECGblock.overruns = Globals.objBR.ReadUInt16();
-                    Globals.ECGblock.epoch = Globals.objBR.ReadUInt32();
-                    Globals.ECGblock.info = Globals.objBR.ReadByte();
-                    Globals.ECGblock.type = Globals.objBR.ReadByte();
-                    Globals.ECGblock.rrdistance = Globals.objBR.ReadUInt16();
-
-                    // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
-                    Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                    SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
-
-                    // 250 samples a second either way: a sample's index is its position in time
-                    for (i = 0; i <= SampleRate - 1; i++)
-                    {
-                        iADC = Globals.ECGexam.bHiRes ? Globals.objBR.ReadUInt16() & 1023 : Globals.objBR.ReadByte() * 4;
-                        LstData.Add((ushort)iADC);
-                        lPeak = Pan_Tompkins.Detect_QRS(iADC);
-                        if (lPeak >= 0) Globals.LstPeaksPos.Add(lPeak);
-                    }
-
-                    // update and display progress
-                    Globals._frmMain.ProgressBar1.Value = (int)Globals.objBR.BaseStream.Position;
-                    Application.DoEvents();
-                    // check escape button
-                    if (Globals.bEsc)
-                    {
-                        // display warning
-                        if (MessageBox.Show(Globals.LgRM.GetString("Msg_Exit"),
-                            Globals.LgRM.GetString("Msg_Warning"),
-                            MessageBoxButtons.OKCancel,
-                            MessageBoxIcon.Information,
-                            MessageBoxDefaultButton.Button2) == DialogResult.OK) break;
-                        Globals.bEsc = false;
-                    }
+                    if (!Globals.ECGexam.bHiRes) LstData[i] = (ushort)(LstData[i] * 4);
+                    lPeak = Pan_Tompkins.Detect_QRS(LstData[i]);
+                    if (lPeak >= 0) Globals.LstPeaksPos.Add(lPeak);
                 }
 
                 if (!Globals.bEsc)
@@ -117,6 +71,66 @@ namespace ECG_Logger_Viewer
             Globals._frmMain.Panel1.Visible = false;
             Globals._frmMain.ProgressBar1.Visible = false;
             return bProcess;
+        }
+
+        // ================================================================
+        // Reads the samples of every whole block as they are stored (10 bits, or the 8-bit
+        // bytes), as Plot.Draw_File_Points reads them, with the progress shown in frmMain's
+        // panel; stops when Esc is confirmed, leaving Globals.bEsc set. Gives the samples a block.
+        // ================================================================
+        private static int Read_Samples(MemoryStream inStream, string stProgress, List<ushort> LstData)
+        {
+            var SampleRate = 0;
+            Globals.bEsc = false;
+
+            // update and display status bar
+            Globals._frmMain.ProgressBar1.Maximum = (int)inStream.Length;
+            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
+            Globals._frmMain.LbProgress.Text = Globals.LgRM.GetString(stProgress);
+            Globals._frmMain.ProgressBar1.Value = 0;
+            Globals._frmMain.ProgressBar1.Visible = true;
+            Globals._frmMain.Panel1.Visible = true;
+            Globals._frmMain.Select();
+            Application.DoEvents();
+
+            Globals.objBR = new BinaryReader(inStream);
+            Globals.objBR.BaseStream.Seek(0, SeekOrigin.Begin);
+            // Whole blocks only, so that each block drawn has its entry in LstBlockTypes.
+            while (Globals.objBR.BaseStream.Position <= Globals.objBR.BaseStream.Length - Globals.SDC_BLOCK_SIZE)
+            {
+                // === block header is 12 bytes
+                Globals.ECGblock.count = Globals.objBR.ReadUInt16();
+                Globals.ECGblock.overruns = Globals.objBR.ReadUInt16();
+                Globals.ECGblock.epoch = Globals.objBR.ReadUInt32();
+                Globals.ECGblock.info = Globals.objBR.ReadByte();
+                Globals.ECGblock.type = Globals.objBR.ReadByte();
+                Globals.ECGblock.rrdistance = Globals.objBR.ReadUInt16();
+
+                // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
+                Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
+                SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
+
+                for (int i = 0; i <= SampleRate - 1; i++)
+                {
+                    LstData.Add(Globals.ECGexam.bHiRes ? (ushort)(Globals.objBR.ReadUInt16() & 1023) : Globals.objBR.ReadByte());
+                }
+
+                // update and display progress
+                Globals._frmMain.ProgressBar1.Value = (int)Globals.objBR.BaseStream.Position;
+                Application.DoEvents();
+                // check escape button
+                if (Globals.bEsc)
+                {
+                    // display warning
+                    if (MessageBox.Show(Globals.LgRM.GetString("Msg_Exit"),
+                        Globals.LgRM.GetString("Msg_Warning"),
+                        MessageBoxButtons.OKCancel,
+                        MessageBoxIcon.Information,
+                        MessageBoxDefaultButton.Button2) == DialogResult.OK) break;
+                    Globals.bEsc = false;
+                }
+            }
+            return SampleRate;
         }
 
         // ================================================================
@@ -234,59 +248,12 @@ namespace ECG_Logger_Viewer
         {
             var bFilter = false;
             var SampleRate = 0;
-            var i = 0;
             int iValue;
             List<ushort> LstData = new List<ushort>();
 
-            Globals.bEsc = false;
-
-            // update and display status bar
-            Globals._frmMain.ProgressBar1.Maximum = (int)inStream.Length;
-            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
-            Globals._frmMain.LbProgress.Text = Globals.LgRM.GetString("Processing_02");
-            Globals._frmMain.ProgressBar1.Value = 0;
-            Globals._frmMain.ProgressBar1.Visible = true;
-            Globals._frmMain.Panel1.Visible = true;
-            Globals._frmMain.Select();
-            Application.DoEvents();
-
             try
             {
-                // read the samples as they are stored (10 bits, or the 8-bit bytes)
-                Globals.objBR = new BinaryReader(inStream);
-                Globals.objBR.BaseStream.Seek(0, SeekOrigin.Begin);
-                while (Globals.objBR.BaseStream.Position <= Globals.objBR.BaseStream.Length - Globals.SDC_BLOCK_SIZE)
-                {
-                    Globals.ECGblock.count = Globals.objBR.ReadUInt16();
-                    Globals.ECGblock.overruns = Globals.objBR.ReadUInt16();
-                    Globals.ECGblock.epoch = Globals.objBR.ReadUInt32();
-                    Globals.ECGblock.info = Globals.objBR.ReadByte();
-                    Globals.ECGblock.type = Globals.objBR.ReadByte();
-                    Globals.ECGblock.rrdistance = Globals.objBR.ReadUInt16();
-
-                    Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                    SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
-
-                    for (i = 0; i <= SampleRate - 1; i++)
-                    {
-                        LstData.Add(Globals.ECGexam.bHiRes ? (ushort)(Globals.objBR.ReadUInt16() & 1023) : Globals.objBR.ReadByte());
-                    }
-
-                    // update and display progress
-                    Globals._frmMain.ProgressBar1.Value = (int)Globals.objBR.BaseStream.Position;
-                    Application.DoEvents();
-                    // check escape button
-                    if (Globals.bEsc)
-                    {
-                        // display warning
-                        if (MessageBox.Show(Globals.LgRM.GetString("Msg_Exit"),
-                            Globals.LgRM.GetString("Msg_Warning"),
-                            MessageBoxButtons.OKCancel,
-                            MessageBoxIcon.Information,
-                            MessageBoxDefaultButton.Button2) == DialogResult.OK) break;
-                        Globals.bEsc = false;
-                    }
-                }
+                SampleRate = Read_Samples(inStream, "Processing_02", LstData);
 
                 if (!Globals.bEsc)
                 {
