@@ -100,11 +100,13 @@ namespace ECG_Logger_Viewer.Tests
         }
 
         static readonly HashSet<Form> seen = new HashSet<Form>();
+        static readonly HashSet<Form> noticed = new HashSet<Form>();
 
         static void Watch()
         {
             // a form shown again (Mono reuses the file dialogs) is handed over again
             seen.RemoveWhere(f => !f.Visible);
+            noticed.RemoveWhere(f => !f.Visible);
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (form == main || !form.Visible || seen.Contains(form)) continue;
@@ -119,6 +121,8 @@ namespace ECG_Logger_Viewer.Tests
                 }
                 else if (form.Modal && OnDialog != null)
                 {
+                    // handed over a tick after it shows, once the dialog has set itself up
+                    if (noticed.Add(form)) continue;
                     seen.Add(form);
                     // posted, so that the message boxes it opens are answered by this timer too
                     var handler = OnDialog;

@@ -41,7 +41,7 @@ namespace ECG_Logger_Viewer.Tests
         readonly PtyPair pty;
         readonly string card = Recording.Folder();
         readonly string user = Recording.Folder();
-        readonly string savedPort = Settings.Default.Com_Port, savedUser = Settings.Default.User_path;
+        readonly string savedPort = App.Do(() => Settings.Default.Com_Port), savedUser = Settings.Default.User_path;
         Process logger;
 
         public DeviceTests(PtyPair pty)

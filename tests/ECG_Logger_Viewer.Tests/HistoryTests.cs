@@ -9,7 +9,7 @@ namespace ECG_Logger_Viewer.Tests
     /// <summary>View > History: the patient's exams, from the .data files that Save writes beside them.</summary>
     public class HistoryTests : IDisposable
     {
-        readonly string savedPath = Settings.Default.User_path;
+        readonly string savedPath = App.Do(() => Settings.Default.User_path);
         readonly string root = Recording.Folder();
 
         public HistoryTests()

@@ -12,7 +12,7 @@ namespace ECG_Logger_Viewer.Tests
     /// <summary>Patients (ECG > Patient, the patient box), Help > Legend, ECG > Print preview and Print.</summary>
     public class PatientsTests : IDisposable
     {
-        readonly string savedPath = Settings.Default.User_path;
+        readonly string savedPath = App.Do(() => Settings.Default.User_path);
         readonly string root = Path.Combine(Path.GetTempPath(), "ecg-patients-" + Guid.NewGuid().ToString("N"));
 
         /// <summary>A user folder of the test's own holding these patients, read into the patient box.</summary>
