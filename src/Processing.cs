@@ -16,7 +16,8 @@ namespace ECG_Logger_Viewer
         // ================================================================
         // subroutine: ecg_process
         // Find and type the beats of a recording; the copy written to outStream carries in each
-        // block the type (byte 9) and RR (bytes 10-11) of the last beat reached
+        // block the type (byte 9) and RR (bytes 10-11) of the last beat reached. On success the
+        // exam's RR mean, lowest and highest are those of the beats found.
         // ================================================================
         public static bool ECG_Process(MemoryStream inStream, ref MemoryStream outStream)
         {
@@ -56,6 +57,7 @@ namespace ECG_Logger_Viewer
                     inStream.Position = 0;
                     inStream.CopyTo(outStream);
                     Block_Types(outStream, inStream.Length / Globals.SDC_BLOCK_SIZE, SampleRate);
+                    BPM_min_max();
                     bProcess = true;
                 }
             }

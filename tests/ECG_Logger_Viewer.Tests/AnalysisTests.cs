@@ -191,6 +191,10 @@ namespace ECG_Logger_Viewer.Tests
             Assert.Equal(Globals.ECGexam.lEpoch + (long)Exam.Beats[pause], Globals.ECGexam.lRRmaxDate);
             Assert.Equal(500, Globals.ECGexam.dRRmin);
             Assert.InRange(Globals.ECGexam.lRRMinDate - Globals.ECGexam.lEpoch, 420, 480);
+
+            // the Graphs tab's title gives the mean rate of the beats that are not artefacts
+            double mean = Enumerable.Range(0, types.Length).Where(i => types[i] != 0).Average(i => i > 0 ? Exam.Beats[i] - Exam.Beats[i - 1] : Exam.Beats[1] - Exam.Beats[0]);
+            Assert.StartsWith(Globals.LgRM.GetString("FrmMain_Mn_54") + (60 / mean).ToString("##0") + " BPM", App.Do(() => Plot.AnHRV.Text));
         }
 
         [Fact]
