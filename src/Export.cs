@@ -203,9 +203,9 @@ namespace ECG_Logger_Viewer
             foreach (var ch in Header)
             {
                 // The header is 256 fixed characters plus 256 for the single signal, 512 in all,
-                // which matches the size field. Each character becomes one byte, and
-                // Convert.ToByte throws for any character code above 255.
-                outStream.WriteByte(Convert.ToByte(ch));
+                // which matches the size field. Each character becomes one byte; one with a code
+                // above 255, as in a patient name, becomes '?'.
+                outStream.WriteByte(ch > 255 ? (byte)'?' : Convert.ToByte(ch));
             }
 
             // ----------------------------------------------------------------

@@ -199,8 +199,9 @@ private static byte[] LOOKUP;
             }
             catch (Exception ex)
             {
-                // After an error the text summary is still written unless the user cancelled.
+                // After an error, as after a cancel, no text summary is written and the export fails.
                 MessageBox.Show(ex.Message, Globals.LgRM.GetString("Msg_Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                Globals.bEsc = true;
             }
 
             // ----------------------------------------------------------------
@@ -317,18 +318,18 @@ private static byte[] LOOKUP;
             // The previous type starts at 0, so leading beats of type 0 open a segment without
             // closing an empty one.
             Globals.intRRtypePrev = 0; intPoints = 0; lgEnd = 0; i = 0;
-            for (j = 0L; j <= Globals.LstPeaksPos.Count - 1; j++)
+            for (j = 0L; j <= Globals.LstPeaksPos.Count; j++)
             {
-                // A segment closes on a change of type, or at the last beat.
-                if (Globals.LstTypes[(int)j] != Globals.intRRtypePrev || j == Globals.LstPeaksPos.Count - 1)
+                // A segment closes on a change of type, or after the last beat.
+                if (j == Globals.LstPeaksPos.Count || Globals.LstTypes[(int)j] != Globals.intRRtypePrev)
                 {
                     if (intPoints > 0)
                     {
                         // The boundary is the midpoint of two peaks, e.g. 1000 and 1200 give 1100,
                         // and the next segment starts there.
-                        lgEnd = Convert.ToInt64((Globals.LstPeaksPos[(int)(j - 1)] + Globals.LstPeaksPos[(int)j]) / 2);
+                        if (j < Globals.LstPeaksPos.Count) lgEnd = Convert.ToInt64((Globals.LstPeaksPos[(int)(j - 1)] + Globals.LstPeaksPos[(int)j]) / 2);
                         // The final segment ends at the last peak instead of a midpoint.
-                        if (j == Globals.LstPeaksPos.Count - 1) lgEnd = Globals.LstPeaksPos[(int)j];
+                        if (j == Globals.LstPeaksPos.Count) lgEnd = Globals.LstPeaksPos[(int)(j - 1)];
                         InfoShape.Add("[START]=$" + lgStart + "$");
                         InfoShape.Add("[END]=$" + lgEnd + "$");
                         InfoShape.Add("[NPOSITIONS]=$" + intPoints + "$" + "\n" + stShapes);
@@ -337,6 +338,7 @@ private static byte[] LOOKUP;
                         intPoints = 0; lgStart = lgEnd; i++;
                     }
                 }
+                if (j == Globals.LstPeaksPos.Count) break;
                 stShapes += Globals.LstPeaksPos[(int)j] + "\n";
                 intPoints++;
                 Globals.intRRtypePrev = (int)Globals.LstTypes[(int)j];

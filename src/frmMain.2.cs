@@ -98,7 +98,7 @@ namespace ECG_Logger_Viewer
                             {
                                 Process pdfviewer = new Process();
                                 pdfviewer.StartInfo.FileName = Settings.Default.EDF_viewer;
-                                pdfviewer.StartInfo.Arguments = "4" + Globals.sDestFilename + "4";
+                                pdfviewer.StartInfo.Arguments = "\"" + Globals.sDestFilename + "\"";
                                 try { pdfviewer.Start(); } catch (Exception ew) { MessageBox.Show(ew.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                             }
                         }
@@ -110,7 +110,7 @@ namespace ECG_Logger_Viewer
                             {
                                 Process cmdviewer = new Process();
                                 cmdviewer.StartInfo.FileName = Settings.Default.Cmd;
-                                cmdviewer.StartInfo.Arguments = "4" + Globals.sDestFilename + "4";
+                                cmdviewer.StartInfo.Arguments = "\"" + Globals.sDestFilename + "\"";
                                 try { cmdviewer.Start(); } catch (Exception ew) { MessageBox.Show(ew.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                             }
                         }

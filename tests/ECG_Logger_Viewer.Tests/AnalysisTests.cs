@@ -350,12 +350,13 @@ namespace ECG_Logger_Viewer.Tests
                 Settings.Default.User_path = dir;
                 File.WriteAllBytes(dir + "bdd.lkt", Enumerable.Range(0, 257).Select(i => (byte)(255 - i % 256)).ToArray());
                 Act.AnswerFile(dir + "out.bdd");
-                App.Do(() =>
+                // the auto-start hands the viewer the exported file
+                Assert.Equal(new[] { dir + "out.bdd" }, Jobs.Viewer(dir, () => App.Do(() =>
                 {
                     // the start shows the BDD export when the user folder holds a bdd.lkt
                     App.Main.BDDFormatToolStripMenuItem.Visible = File.Exists(Settings.Default.User_path + "bdd.lkt");
                     App.Main.BDDFormatToolStripMenuItem.PerformClick();
-                });
+                })));
             }
             finally { Settings.Default.User_path = user; }
             byte[] bdd = File.ReadAllBytes(dir + "out.bdd");
@@ -365,6 +366,12 @@ namespace ECG_Logger_Viewer.Tests
             Assert.Contains("[NQRS]=$" + Exam.Beats.Count + "$", bds);
             int at = Array.IndexOf(bds, "[PEAKS4]=$" + Exam.Beats.Count + "$");
             Assert.StartsWith(Globals.LstPeaksPos[0] + ";1;60;1000;", bds[at + 1]);   // a normal beat is N (1)
+            // the shapes are runs of one beat type that list every peak once, the last one too
+            int shapes = Array.FindIndex(bds, l => l.StartsWith("[NSHAPES]="));
+            var runs = bds.Skip(shapes).TakeWhile(l => !l.StartsWith("[DEFAULTFILTER]")).ToList();
+            Assert.Equal(Globals.LstPeaksPos, runs.Where(l => l.Length > 0 && char.IsDigit(l[0])).Select(long.Parse));
+            Assert.Equal(Globals.LstPeaksPos.Count, runs.Where(l => l.StartsWith("[NPOSITIONS]=$")).Sum(l => int.Parse(l.Trim('$').Split('$')[1])));
+            Assert.Equal("[END]=$" + Globals.LstPeaksPos.Last() + "$", runs.Last(l => l.StartsWith("[END]")));
         }
     }
 

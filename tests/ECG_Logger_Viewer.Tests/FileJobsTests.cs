@@ -92,6 +92,26 @@ namespace ECG_Logger_Viewer.Tests
         }
 
         public static void Close() => App.Do(() => { Plot.Close_ECG(); Globals.bEsc = false; });
+
+        /// <summary>
+        /// Runs the action with the export's auto-start on and a viewer in dir that keeps the
+        /// arguments it is started with; gives back those arguments, one a line.
+        /// </summary>
+        public static string[] Viewer(string dir, Action export)
+        {
+            File.WriteAllText(dir + "viewer", "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.tmp\" && mv \"$0.tmp\" \"$0.args\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + dir + "viewer").WaitForExit();
+            string edf = Settings.Default.EDF_viewer, cmd = Settings.Default.Cmd;
+            bool auto = Settings.Default.AutoStart;
+            try
+            {
+                App.Do(() => { Settings.Default.EDF_viewer = Settings.Default.Cmd = dir + "viewer"; Settings.Default.AutoStart = true; });
+                export();
+            }
+            finally { App.Do(() => { Settings.Default.EDF_viewer = edf; Settings.Default.Cmd = cmd; Settings.Default.AutoStart = auto; }); }
+            for (int i = 0; i < 100 && !File.Exists(dir + "viewer.args"); i++) System.Threading.Thread.Sleep(50);
+            return File.ReadAllLines(dir + "viewer.args");
+        }
     }
 
     public class FileJobsTests : IDisposable
@@ -234,7 +254,8 @@ namespace ECG_Logger_Viewer.Tests
             var sig = Jobs.Samples(60);
             Jobs.Open(Recording.Make(dir + "a.hlr", 60));
             Jobs.Files(dir + "out.edf");
-            Jobs.Click(m => m.EDFFormatToolStripMenuItem1);
+            // the auto-start hands the viewer the exported file
+            Assert.Equal(new[] { dir + "out.edf" }, Jobs.Viewer(dir, () => Jobs.Click(m => m.EDFFormatToolStripMenuItem1)));
 
             var f = File.ReadAllBytes(dir + "out.edf");
             Assert.Equal("0", Field(f, 0, 8));
