@@ -202,7 +202,8 @@ namespace ECG_Logger_Viewer {
 
         try {
           Globals.streamECG = new MemoryStream(File.ReadAllBytes(Globals.ECGexam.sPath + Globals.ECGexam.sFilename));
-        } catch (TimeoutException se) {
+        } catch (Exception se) {
+          Globals._frmMain.Cursor = Cursors.Default;
           MessageBox.Show(se.Message);
           return;
         }
@@ -399,7 +400,7 @@ namespace ECG_Logger_Viewer {
           // again by BringToFront below.
           AnPks[nb-1].Name = "peak_" + i;
           // Offset from the left edge of the screen, plus 2 points. The marker is anchored only
-          // when that point is among the 7500 drawn.
+          // when that point is among those drawn.
           j = (int)(Globals.LstPeaksPos[i]-lSecs * 250 + Convert.ToInt32(2));
 
           AnPks[nb-1].Alignment = ContentAlignment.MiddleCenter;
@@ -414,7 +415,7 @@ namespace ECG_Logger_Viewer {
           AnPks[nb-1].Visible = true;
           AnPks[nb-1].AllowSelecting = true;
           AnPks[nb-1].IsMultiline = true;
-          if (j < 7500) AnPks[nb-1].AnchorDataPoint = Globals._frmMain.ECG_Chart.Series[0].Points[j];
+          if (j < Globals._frmMain.ECG_Chart.Series[0].Points.Count) AnPks[nb-1].AnchorDataPoint = Globals._frmMain.ECG_Chart.Series[0].Points[j];
           Globals._frmMain.ECG_Chart.Annotations.Add(AnPks[nb-1]);
           Globals._frmMain.ECG_Chart.Annotations[AnPks[nb-1].Name].BringToFront();
         }
@@ -516,7 +517,7 @@ namespace ECG_Logger_Viewer {
               if(Settings.Default.Beep) sndBeep.Play();
             }
 
-            if (sValues.Length > 5 && Settings.Default.Show_Probes) {
+            if (sValues.Length > 7 && Settings.Default.Show_Probes) {
               Globals._frmMain.ToolStripStatusLabel4.Text = string.Format("ADC={0,4}[{1,4}-{2,4}] RR={3,5} Type={4,1} HF={5,4} BF={6,4}", Convert.ToInt32(sValues[0]) & 1023, sValues[6], sValues[7], sValues[3], sValues[2], sValues[4], sValues[5]);
             }
           }

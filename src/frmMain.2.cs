@@ -51,7 +51,7 @@ namespace ECG_Logger_Viewer
                     SaveToolStripMenuItemClick(sender, e);
                     Plot.Close_ECG();
                 }
-                catch (TimeoutException te)
+                catch (Exception te)
                 {
                     MessageBox.Show(te.Message);
                 }
@@ -622,7 +622,7 @@ namespace ECG_Logger_Viewer
             // handlers rely on this to select and open rows by point index.
             dataGridView1.Sort(dataGridView1.Columns[0], System.ComponentModel.ListSortDirection.Descending);
             HISTORY_Chart.ChartAreas[0].AxisX.Title = "";
-            HISTORY_Chart.ChartAreas[0].AxisY.Title = intType == 4 ? "BPM" : Globals.LgRM.GetString("History_18");
+            HISTORY_Chart.ChartAreas[0].AxisY.Title = intType == 5 ? "BPM" : Globals.LgRM.GetString("History_18");
             HISTORY_Chart.ChartAreas[0].AxisY.LabelStyle.Format = "{0:## ##0}";
             HISTORY_Chart.ChartAreas[0].AxisX.LabelStyle.Format = "yyyy\nMMM";
             HISTORY_Chart.Titles[0].Text = dataGridView1.Columns[intType].Name;

@@ -698,6 +698,9 @@ namespace ECG_Logger_Viewer
                     // the exam start turns the clicked point into seconds, the unit the scroll bar
                     // uses.
                     lPosition = (long)(DateTime.FromOADate(GRAPH_Chart.ChartAreas[1].AxisX.PixelPositionToValue(E.X)) - Globals.ECGexam.dDate).TotalSeconds;
+                    // A click outside the exam goes to its start or its end.
+                    if (lPosition < 0) lPosition = 0;
+                    if (lPosition > HScrollBar1.Maximum) lPosition = HScrollBar1.Maximum;
                     Plot.Draw_File_Points(lPosition, Globals.streamECG);
                     TabControl1.SelectedTab = TabBROWSER;
                     HScrollBar1.Value = (int)lPosition;

@@ -244,6 +244,7 @@ namespace ECG_Logger_Viewer
                 }
                 catch (Exception ex)
                 {
+                    Globals.objBW?.Close();
                     MessageBox.Show(ex.Message, Globals.LgRM.GetString("Msg_Info"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }

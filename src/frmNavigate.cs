@@ -56,11 +56,11 @@ namespace ECG_Logger_Viewer
                     e.Handled = true;
                     break;
                 case Keys.Right:
-                    BtNextClick(sender, e);
+                    if (CmbType.SelectedIndex != 6) BtNextClick(sender, e);
                     e.Handled = true;
                     break;
                 case Keys.Left:
-                    BtPrevClick(sender, e);
+                    if (CmbType.SelectedIndex != 6) BtPrevClick(sender, e);
                     e.Handled = true;
                     break;
             }
@@ -199,6 +199,8 @@ namespace ECG_Logger_Viewer
                 // A view block spans 250 peak-position units. This resumes the search from the
                 // first peak past the start of the shown block.
                 lItem = Globals.LstPeaksPos.FindIndex(x => x > Globals._frmMain.HScrollBar1.Value * 250);
+                // With no peak past it, the search starts after the last beat.
+                if (lItem < 0) lItem = Globals.LstPeaksPos.Count;
             }
 
             // Step first and test after, so the search never matches the start beat itself. It

@@ -280,6 +280,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal readonly List<DataPoint> List = new List<DataPoint>();
         internal DataPointCollection(Series series) { this.series = series; }
         public DataPoint this[int index] => List[index];
+        public int Count => List.Count;
 
         // Dates are kept as OLE Automation dates. Returns the index of the new point.
         public int AddXY(object xValue, object yValue)

@@ -237,15 +237,19 @@ namespace ECG_Logger_Viewer.Tests
             }
             // double-click on the pauses graph at the pause: the browser opens there
             double when = Exam.Beats[Array.IndexOf(types, 6L)];
-            App.Do(() =>
+            int DoubleClickAt(double seconds) => App.Do(() =>
             {
                 var axis = App.Main.GRAPH_Chart.ChartAreas[1].AxisX;
                 double v0 = axis.PixelPositionToValue(0), v1 = axis.PixelPositionToValue(1000);
-                double x = (Globals.ECGexam.dDate.AddSeconds(when).ToOADate() - v0) * 1000 / (v1 - v0);
+                double x = (Globals.ECGexam.dDate.AddSeconds(seconds).ToOADate() - v0) * 1000 / (v1 - v0);
                 Act.Raise(App.Main.GRAPH_Chart, "OnDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, (int)Math.Round(x), 100, 0));
+                return App.Main.HScrollBar1.Value;
             });
+            Assert.InRange(DoubleClickAt(when), when - 5, when + 5);
             Assert.Equal("TabBROWSER", Tab);
-            Assert.InRange(App.Do(() => App.Main.HScrollBar1.Value), when - 5, when + 5);
+            // before the exam's start or past its end: the browser opens at the start or the end
+            Assert.Equal(0, DoubleClickAt(-100));
+            Assert.Equal(App.Do(() => App.Main.HScrollBar1.Maximum), DoubleClickAt(Exam.SECONDS + 100));
         }
 
         [Fact]
@@ -262,6 +266,10 @@ namespace ECG_Logger_Viewer.Tests
             Assert.Equal(early[1], Go(nav.BtNext));
             Assert.Equal(early[0], Go(nav.BtPrev));
             Assert.Equal(early.Last(), Go(nav.BtLast));
+            // past the last beat Next stays, and Prev goes back to the last one of the type
+            App.Do(() => App.Main.HScrollBar1.Value = early.Last() + 1);
+            Assert.Equal(early.Last() + 1, Go(nav.BtNext));
+            Assert.Equal(early.Last(), Go(nav.BtPrev));
             App.Do(() => nav.CmbType.SelectedIndex = 6);   // lowest and highest rate
             Assert.Equal((int)Exam.Beats[Array.IndexOf(types, 6L)] - 1, Go(nav.BtFirst));
             Assert.InRange(Go(nav.BtLast), 420, 480);

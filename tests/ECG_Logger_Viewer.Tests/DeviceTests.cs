@@ -337,6 +337,29 @@ namespace ECG_Logger_Viewer.Tests
         }
 
         [Fact]
+        public void LiveFramesShowTheProbesOnlyWhenTheyCarryThem()
+        {
+            bool probes = Settings.Default.Show_Probes;
+            using (var device = new FileStream(pty.B, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+                try
+                {
+                    App.Do(() => { Settings.Default.Show_Probes = true; Serial.ComSerialPort.Open(); Serial.ComSerialPort.DiscardInBuffer(); Plot.AnBPM.Text = ""; });
+                    string Frame(string frame)
+                    {
+                        device.Write(Encoding.ASCII.GetBytes(frame), 0, frame.Length);
+                        device.Flush();
+                        Thread.Sleep(200);
+                        return App.Do(() => { Plot.Draw_Live_Points(); return App.Main.ToolStripStatusLabel4.Text; });
+                    }
+                    // a frame without the minimum and maximum is drawn with its rate, and no probes
+                    Assert.Equal("", Frame("512;60;2;1000;5;6\r\n"));
+                    Assert.Equal("60 BPM", Plot.AnBPM.Text);
+                    Assert.Equal("ADC= 512[ 400- 600] RR= 1000 Type=2 HF=   5 BF=   6", Frame("512;60;2;1000;5;6;400;600\r\n"));
+                }
+                finally { App.Do(() => Settings.Default.Show_Probes = probes); }
+        }
+
+        [Fact]
         public void LiveRecordingIsSavedAsARecordingThatOpens()
         {
             StartLogger();

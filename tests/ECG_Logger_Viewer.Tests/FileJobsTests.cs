@@ -182,6 +182,14 @@ namespace ECG_Logger_Viewer.Tests
         {
             string a = Recording.Make(dir + "a.hlr", 60), b = Recording.Make(dir + "b.hlr", 30, 1700000060), dest = dir + "ab.hlr";
             Jobs.Open(a);
+            // a file that cannot be read is reported and the exam stays as it was
+            using (File.Open(b, FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Jobs.Files(b);
+                Jobs.Click(m => m.MergeToolStripMenuItem);
+            }
+            Assert.Single(App.Messages);
+            Assert.Equal(File.ReadAllBytes(a), Globals.streamECG.ToArray());
             Jobs.Files(b, dest);
             Jobs.Click(m => m.MergeToolStripMenuItem);
 
