@@ -273,7 +273,7 @@ namespace ECG_Logger_Viewer
             contents.Add("[GENERAL]");
             contents.Add(Globals._frmMain.CmbPatient.Text);
             contents.Add(Globals.ECGexam.bHiRes.ToString());
-            contents.Add(Globals.ECGexam.dDate.ToString("yyyy-MM-dd HH:mm:ss"));
+            contents.Add(Globals.ECGexam.dDate.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture));
             contents.Add(Globals.ECGexam.lEpoch.ToString());
             contents.Add(Globals.ECGexam.lDuration.ToString());
             contents.Add(Globals.ECGexam.dRRmean.ToString());
@@ -448,7 +448,7 @@ namespace ECG_Logger_Viewer
 
                 // LEGGE HEADER DEL FILE PER DETERMINARE LA STRUTTURA DEI DATI (HIRES = 251 Hz, LORES = 125 Hz).
                 //
-                using (BinaryReader timeStampR = new BinaryReader(File.Open(sFileName, FileMode.Open)))
+                using (BinaryReader timeStampR = new BinaryReader(File.OpenRead(sFileName)))
                 {
                     // Header layout: 4 bytes skipped, then a 4-byte epoch read little-endian by
                     // BinaryReader, then a flags byte whose bit 2 (0x04) marks hi-res.
@@ -566,6 +566,7 @@ namespace ECG_Logger_Viewer
             Globals._frmMain.AboutToolStripMenuItem.Enabled = true;
             Globals._frmMain.ConsoleToolStripMenuItem.Enabled = false;
             Globals._frmMain.FWUploadToolStripMenuItem.Enabled = false;
+            Globals._frmMain.NoiseFilteringToolStripMenuItem.Enabled = false;
             Globals._frmMain.SegmentToolStripMenuItem.Enabled = false;
             Globals._frmMain.GotoToolStripMenuItem.Enabled = false;
             Globals._frmMain.NavigationToolStripMenuItem.Enabled = false;

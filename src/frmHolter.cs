@@ -32,15 +32,18 @@ namespace ECG_Logger_Viewer
 
             // get free space from SD card
             Serial.SerialCMD("STANDBY", 100);
-            // The reply must have at least two lines. The first space-separated token of the
-            // second line is the free space, e.g. "18%" turns red because 18 < 25.
+            // A reply of fewer than two lines leaves the label as it is. The first space-separated
+            // token of the second line is the free space, e.g. "18%" turns red because 18 < 25.
             string[] s = Serial.SerialCMD("FREE",1000).Split('\n');
-            string t = s[1].Replace("\r", "");
-            LbSpace.Text = t.Split(' ')[0];
+            if (s.Length > 1)
+            {
+                string t = s[1].Replace("\r", "");
+                LbSpace.Text = t.Split(' ')[0];
 
-            // This throws if the token is not a number once any "%" is removed.
-            if (Convert.ToDecimal(LbSpace.Text.Replace("%","")) < 25)
-                LbSpace.ForeColor = Color.Red;
+                // This throws if the token is not a number once any "%" is removed.
+                if (Convert.ToDecimal(LbSpace.Text.Replace("%","")) < 25)
+                    LbSpace.ForeColor = Color.Red;
+            }
 
             // set battery level
             ProgressBar1.Value = BattLevel();

@@ -74,15 +74,15 @@ namespace ECG_Logger_Viewer
 				// The info file is kept out of the list. Its name is stored for InfoDump.
 				if (value.IndexOf("data__", StringComparison.Ordinal) > -1)
 				{
-					this.sInfoFilename = lstDir[0] + "_" + lstDir[1] + "_" + lstDir[3];
+					this.sInfoFilename = lstDir[0] + "_" + lstDir[1].Replace(":", "") + "_" + lstDir[3];
 				}
 				else
 				{
 					// Rows read "date time   filename   size". Callers collapse the space runs and
 					// take field 2 as the filename.
 					this.CheckedListBox1.Items.Add(lstDir[0] + " " + lstDir[1] + "   " + lstDir[3] + "   " + lstDir[2]);
-					// Each add selects the first row again. Import and delete use the selected
-					// row, not the checked one.
+					// Each add selects the first row again. Delete uses the selected row, import
+					// the checked one.
 					this.CheckedListBox1.SelectedIndex = 0;
 				}
 			}
@@ -94,6 +94,11 @@ namespace ECG_Logger_Viewer
         {
 			string sMsg = null;
 			string[] lstDir = null;
+
+			if (this.CheckedListBox1.SelectedItem == null)
+			{
+                return;
+			}
 
 			sMsg = System.Text.RegularExpressions.Regex.Replace((string)(this.CheckedListBox1.SelectedItem),"( ){2,}" , " ");
 			lstDir = sMsg.Split(' ');
@@ -159,7 +164,7 @@ namespace ECG_Logger_Viewer
 			this.ProgressBar.Visible = true;
 			this.ProgressBar.Value = 0;
 
-			sMsg = (string)this.CheckedListBox1.SelectedItem;
+			sMsg = (string)this.CheckedListBox1.CheckedItems[0];
 			// The size is the last space-separated field, because Load_File_List appends it last.
 			sMsg = sMsg.Split(' ').Last();
 
@@ -168,7 +173,7 @@ namespace ECG_Logger_Viewer
 			// part, so an hour or more loses the hours.
 			this.LblFileDLL.Text = Globals.LgRM.GetString("FrmImport_06") + TimeSpan.FromSeconds((int)(Convert.ToDecimal(sMsg) * 11 / Convert.ToDecimal(Settings.Default.Baud_rate))).ToString(@"mm\:ss");
 
-			sMsg = System.Text.RegularExpressions.Regex.Replace((string)(this.CheckedListBox1.SelectedItem), "( ){2,}", " ");
+			sMsg = System.Text.RegularExpressions.Regex.Replace((string)(this.CheckedListBox1.CheckedItems[0]), "( ){2,}", " ");
 			lstDir = sMsg.Split(' ');
 
 			// Colons are removed because Windows filenames cannot contain them.
@@ -336,6 +341,9 @@ namespace ECG_Logger_Viewer
             catch (Exception ex)
 			{
 				Serial.SerialDisconnect();
+				this.Timer1.Enabled = false;
+				Serial.ComSerialPort.ReadTimeout = 5;
+				Cursor.Current = Cursors.Default;
 				MessageBox.Show(ex.Message);
 				return value;
 			}
@@ -347,9 +355,11 @@ namespace ECG_Logger_Viewer
 					File.WriteAllBytes(sFilename, imported);
 				}
 			}
-            catch (TimeoutException ex)
+            catch (Exception ex)
 			{
+				// Nothing is saved, so the download fails as a cancelled one does.
 				MessageBox.Show(ex.Message);
+				Globals.bEsc = true;
 			}
 
 			this.ProgressBar.Value = (int)this.totalReadBytes;

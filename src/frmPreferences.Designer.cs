@@ -152,6 +152,7 @@ namespace ECG_Logger_Viewer
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Preferences";
             this.Load += new System.EventHandler(this.FrmPreferencesLoad);
+            this.FormClosing += new FormClosingEventHandler(this.FrmPreferencesFormClosing);
             this.TableLayoutPanel1.ResumeLayout(false);
             this.GroupBox1.ResumeLayout(false);
             this.GroupBox1.PerformLayout();

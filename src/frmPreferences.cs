@@ -32,11 +32,16 @@ namespace ECG_Logger_Viewer
 
         void BtCancelClick(object sender, EventArgs e)
         {
-            // Reloads the stored values so that edits already made in the grid are discarded.
-            Utility.Read_Params(false);
-
             this.DialogResult = DialogResult.Cancel;
             this.Close();
+        }
+
+        void FrmPreferencesFormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Unless OK saved them, the stored values are reloaded so that edits already made in
+            // the grid are discarded, on Cancel as on the title bar's close.
+            if (this.DialogResult != DialogResult.OK)
+                Utility.Read_Params(false);
         }
 
         void BtOKClick(object sender, EventArgs e)

@@ -256,6 +256,23 @@ namespace ECG_Logger_Viewer.Tests
         }
 
         [Fact]
+        public void HolterSetupOpensWhenTheDeviceGivesNoReply()
+        {
+            StartLogger();
+            Search();
+            logger.Kill();
+            logger.WaitForExit(2000);
+            logger = null;
+            int battery = -1;
+            Dialogs(() => App.Main.BtHolter.PerformClick(), f =>
+            {
+                battery = ((frmHolter)f).ProgressBar1.Value;
+                ((frmHolter)f).Cancel_Button.PerformClick();
+            });
+            Assert.Equal(0, battery);
+        }
+
+        [Fact]
         public void ImportListsDownloadsAndDeletesRecordingsAndShowsTheInfoFile()
         {
             StartLogger();
@@ -270,8 +287,9 @@ namespace ECG_Logger_Viewer.Tests
                 if (f is frmLog log) { info = log.RtLog.Text; log.BtClose.PerformClick(); return; }
                 if (!(f is frmImport import)) { FileDialog(f, saved); return; }
                 listed = import.CheckedListBox1.Items.Cast<string>().ToArray();
+                // the checked row is downloaded, not the selected one
                 import.CheckedListBox1.SetItemChecked(0, true);
-                import.CheckedListBox1.SelectedIndex = 0;
+                import.CheckedListBox1.SelectedIndex = 1;
                 import.BtImport.PerformClick();
                 import.CheckedListBox1.SelectedIndex = 1;
                 import.DeleteToolStripMenuItem.PerformClick();
@@ -290,6 +308,8 @@ namespace ECG_Logger_Viewer.Tests
             Assert.False(File.Exists(card + "data02.hlr"));
             Assert.Single(left);
             Assert.Equal("2026-01-01 10:00:00 T1767261600\r\n", info);
+            // saved under the listed date and time, without the colons a file name cannot hold
+            Assert.Matches(@"^\d{4}-\d\d-\d\d_\d{6}_data__\.txt$", Path.GetFileName(Directory.GetFiles(user, "*data__.txt").Single()));
             Assert.False(infoKept);
             // download done, delete recording, delete info file
             Assert.Equal(3, App.Messages.Count);
@@ -300,16 +320,27 @@ namespace ECG_Logger_Viewer.Tests
         {
             StartLogger();
             Search();
-            bool done = true;
+            bool done = true, written = true, ticking = true;
             Dialogs(() => App.Main.BtImport.PerformClick(), f =>
             {
                 var import = (frmImport)f;
                 done = import.FileDump("09", user + "none.hlr");
+                // a download that cannot be saved is reported and fails
+                using (File.Open(user + "locked.hlr", FileMode.Create, FileAccess.ReadWrite, FileShare.None))
+                    written = import.FileDump("01", user + "locked.hlr");
+                ticking = import.Timer1.Enabled;
+                // once the last recording is deleted, Delete on the empty list does nothing
+                import.DeleteToolStripMenuItem.PerformClick();
+                import.DeleteToolStripMenuItem.PerformClick();
                 import.BtClose.PerformClick();
             });
             Assert.False(done);
             Assert.False(File.Exists(user + "none.hlr"));
-            Assert.Single(App.Messages);
+            Assert.False(written || ticking);
+            Assert.Equal(0, new FileInfo(user + "locked.hlr").Length);
+            Assert.False(File.Exists(card + "data01.hlr"));
+            // no such recording, cannot save, delete data01
+            Assert.Equal(3, App.Messages.Count);
         }
 
         [Fact]

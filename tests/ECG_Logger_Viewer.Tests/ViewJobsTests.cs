@@ -201,6 +201,15 @@ namespace ECG_Logger_Viewer.Tests
             Assert.Equal(beep, Settings.Default.Beep);
             Assert.NotEqual("Set Gray", Settings.Default.Grid_Color);
             Assert.Equal(grid, App.Do(() => M.ECG_Chart.ChartAreas[0].AxisX.MajorGrid.LineColor));
+
+            // closed from the title bar, the dialog discards its edits too
+            Jobs.Dialog<frmPreferences>(f =>
+            {
+                Item(f.PropertyGrid1, "Beep").PropertyDescriptor.SetValue(f.PropertyGrid1.SelectedObject, !beep);
+                f.Close();
+            });
+            Jobs.Click(m => m.PreferencesToolStripMenuItem);
+            Assert.Equal(beep, Settings.Default.Beep);
         }
 
         [Fact]
