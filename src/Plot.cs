@@ -166,7 +166,13 @@ namespace ECG_Logger_Viewer {
         // information is read.
         Plot.Close_ECG();
 
-        Globals.ECGexam = Utility.ECG_File_Info(stt);
+        try {
+          Globals.ECGexam = Utility.ECG_File_Info(stt);
+        } catch (Exception se) {
+          Globals._frmMain.Cursor = Cursors.Default;
+          MessageBox.Show(se.Message);
+          return;
+        }
 
         // A zero duration stops the load before any state is marked as opened.
         if (Globals.ECGexam.lDuration == 0) { Globals._frmMain.Cursor = Cursors.Default; return; }

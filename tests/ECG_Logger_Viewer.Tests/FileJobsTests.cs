@@ -307,6 +307,13 @@ namespace ECG_Logger_Viewer.Tests
             Assert.False(Globals.bOpened);
             Assert.Equal(new object[] { "", false, Cursors.Default }, App.Do(() => new object[] { M.ToolStripStatusLabel2.Text, M.BtInfo.Enabled, M.Cursor }));
 
+            // a file that another program holds is reported, and nothing opens
+            string locked = Recording.Make(dir + "locked.hlr", 60);
+            using (File.Open(locked, FileMode.Open, FileAccess.Read, FileShare.None))
+                Jobs.Open(locked);
+            Assert.Single(App.Messages);
+            Assert.Equal(new object[] { false, Cursors.Default }, App.Do(() => new object[] { Globals.bOpened, M.Cursor }));
+
             Jobs.Open(Recording.Make(dir + "short.hlr", 30));
             Assert.True(Globals.bOpened);
             Assert.False(App.Do(() => M.HScrollBar1.Visible));
