@@ -19,7 +19,7 @@ namespace ECG_Logger_Viewer
         {
             // initial conditions
             var ExportEDF = false;
-            var SampleRate = 0;
+            var iBlockSamples = 0;
             var i = 0;
             string Header = null;
 
@@ -238,10 +238,10 @@ namespace ECG_Logger_Viewer
                     // Bit 2 of info (mask 4) selects the block layout. High-resolution blocks hold
                     // 250 samples of 2 bytes, the others 500 samples of 1 byte. Either way that is
                     // 500 data bytes, and with the header one 512-byte SDC block.
-                    SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
+                    iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
 
                     // === block data is samplerate blocks x 2 bytes
-                    for (i = 0; i <= SampleRate - 1; i++)
+                    for (i = 0; i <= iBlockSamples - 1; i++)
                     {
                         // actual data is between 16 bits (2^16)
                         Globals.ECGblock.data[i] = (Globals.ECGexam.bHiRes) 

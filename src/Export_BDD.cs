@@ -77,7 +77,7 @@ private static byte[] LOOKUP;
         {
             var ExportBDD = false;
             var i = 0;
-            var SampleRate = 0;
+            var iBlockSamples = 0;
 
             FileStream outStream = null;
             StreamWriter txtOut = null;
@@ -161,13 +161,13 @@ private static byte[] LOOKUP;
 
                     // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
                     Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                    SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
+                    iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
 
                     // Transfer RR Distance from block to globals
                     Globals.intRRdistance = Globals.ECGblock.rrdistance;
 
-                    // === represents SampleRate blocks x 2 bytes each
-                    for (i = 0; i <= SampleRate - 1; i++)
+                    // === represents iBlockSamples blocks x 2 bytes each
+                    for (i = 0; i <= iBlockSamples - 1; i++)
                     {
                         // actual data is between 16 bits (2^16)
                         Globals.ECGblock.data[i] = Globals.ECGexam.bHiRes
@@ -298,7 +298,7 @@ private static byte[] LOOKUP;
             // Collects runs of consecutive beats with the same type as shape segments.
             List<string> InfoShape = new System.Collections.Generic.List<string>() { }; // excluded clean start values
             string stShapes = ""; long lgEnd = 0; int intPoints; long lgStart = 0;
-            long i = 0L;
+            long lgShapes = 0L;
             long j = 0L;
             long k = 0L;
 
@@ -317,7 +317,7 @@ private static byte[] LOOKUP;
             fsTXT.WriteLine("\n[LEADANALIZED]=$1$\n[THRESHAMPITUDE]=$20$\n");
             // The previous type starts at 0, so leading beats of type 0 open a segment without
             // closing an empty one.
-            Globals.intRRtypePrev = 0; intPoints = 0; lgEnd = 0; i = 0;
+            Globals.intRRtypePrev = 0; intPoints = 0; lgEnd = 0; lgShapes = 0;
             for (j = 0L; j <= Globals.LstPeaksPos.Count; j++)
             {
                 // A segment closes on a change of type, or after the last beat.
@@ -334,8 +334,8 @@ private static byte[] LOOKUP;
                         InfoShape.Add("[END]=$" + lgEnd + "$");
                         InfoShape.Add("[NPOSITIONS]=$" + intPoints + "$" + "\n" + stShapes);
                         stShapes = "";
-                        // i counts closed segments and is written as NSHAPES.
-                        intPoints = 0; lgStart = lgEnd; i++;
+                        // lgShapes counts closed segments and is written as NSHAPES.
+                        intPoints = 0; lgStart = lgEnd; lgShapes++;
                     }
                 }
                 if (j == Globals.LstPeaksPos.Count) break;
@@ -345,7 +345,7 @@ private static byte[] LOOKUP;
             }
 
             // Shapes main
-            fsTXT.WriteLine("[NSHAPES]=$" + i + "$\n");
+            fsTXT.WriteLine("[NSHAPES]=$" + lgShapes + "$\n");
             fsTXT.WriteLine(string.Join("\n", InfoShape));
             fsTXT.WriteLine("[DEFAULTFILTER]=$0$\n[SHOWRRDISTANCE]=$True$");
         }

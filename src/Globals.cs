@@ -102,7 +102,7 @@ namespace ECG_Logger_Viewer
         }
         public static ECGexam_st ECGexam;
 
-        public struct EGCblock_st
+        public struct ECGblock_st
         {
             public ushort count;
             public ushort overruns;
@@ -116,7 +116,7 @@ namespace ECG_Logger_Viewer
         /// data must hold at least 500 entries before an export, because 8-bit blocks fill 500
         /// samples.
         /// </summary>
-        public static EGCblock_st ECGblock;
+        public static ECGblock_st ECGblock;
 
         // === define filter selection
         public static long lSegmentStart;

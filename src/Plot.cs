@@ -158,8 +158,8 @@ namespace ECG_Logger_Viewer {
     }
 
     //chargÇ l'enregistrement
-    public static void Open_ECG_File(string stt) {
-      if (File.Exists(stt)) {
+    public static void Open_ECG_File(string sFileName) {
+      if (File.Exists(sFileName)) {
         Globals._frmMain.Cursor = Cursors.WaitCursor;
 
         // Resets the state and removes old peak and event markers before the new file's
@@ -167,7 +167,7 @@ namespace ECG_Logger_Viewer {
         Plot.Close_ECG();
 
         try {
-          Globals.ECGexam = Utility.ECG_File_Info(stt);
+          Globals.ECGexam = Utility.ECG_File_Info(sFileName);
         } catch (Exception se) {
           Globals._frmMain.Cursor = Cursors.Default;
           MessageBox.Show(se.Message);
@@ -215,10 +215,10 @@ namespace ECG_Logger_Viewer {
         }
 
         //recherche fichier résumé .data
-        string stl = Path.GetDirectoryName(stt) + "\\" + Path.GetFileNameWithoutExtension(stt) + ".data";
+        string sDataFile = Path.GetDirectoryName(sFileName) + "\\" + Path.GetFileNameWithoutExtension(sFileName) + ".data";
         // The summary is read before drawing so that SetPeaks finds the peak lists for this file.
-        if (File.Exists(stl)) {
-          Utility.Read_ECG_Data_File(stl, false);
+        if (File.Exists(sDataFile)) {
+          Utility.Read_ECG_Data_File(sDataFile, false);
           Plot.Update_Stats();
         }
         Utility.Set_Buttons();
@@ -275,8 +275,8 @@ namespace ECG_Logger_Viewer {
     public static void Draw_File_Points(long lSecs, MemoryStream objMSin) {
       Globals.ECGexam.lTime2Start = lSecs;
       int iBase = 0;
-      int iZoom = 0;
-      long lloc1 = 0;
+      int iBlockSamples = 0;
+      long lFirstBlock = 0;
       long lChart = 0;
       long lChartPos = 0;
       long lBinPos = 0;
@@ -293,11 +293,11 @@ namespace ECG_Logger_Viewer {
       // Each of the 10 rows covers 30 s: 30 one-second hi-res blocks or 15 two-second low-res
       // blocks. Either way that is 7500 samples, which matches the 0..7500 X axis set on opening.
       lChart = Globals.ECGexam.bHiRes ? 30 : 15;
-      lloc1 = Globals.ECGexam.bHiRes ? lSecs: (lSecs/2);
+      lFirstBlock = Globals.ECGexam.bHiRes ? lSecs: (lSecs/2);
 
-      iZoom = Globals.ECGexam.bHiRes ? 250 : 500;//block length (data size per 512 block)
+      iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;//block length (data size per 512 block)
       // Low-res blocks start only on even seconds, so the start time is rounded down to match the
-      // block actually read. Example: 45 s gives lloc1=22 and lSecs=44.
+      // block actually read. Example: 45 s gives lFirstBlock=22 and lSecs=44.
       lSecs = Globals.ECGexam.bHiRes ? lSecs : ((lSecs / 2) * 2);
       AnTimer.Text = "▼ " + Globals.ECGexam.dDate.AddSeconds(lSecs).ToString(Globals.LgRM.GetString("Date_03"));
       AnOrigin.Text = AnTimer.Text;
@@ -313,7 +313,7 @@ namespace ECG_Logger_Viewer {
           lChartPos = 0;
           for (long lPt=0; lPt <= lChart -1;lPt++) {
             //goto 512 block
-            lBinPos = ((lPt + (i * lChart) + lloc1) * 512L);
+            lBinPos = ((lPt + (i * lChart) + lFirstBlock) * 512L);
             // Stops the row when a whole block no longer fits in the stream. Later rows start even
             // further in, so they stop at once too.
             if ((lBinPos < 0)|(lBinPos > objMSin.Length - 512L)) break;
@@ -332,7 +332,7 @@ namespace ECG_Logger_Viewer {
             // LstBlockTypes is indexed by absolute block number, so it must hold an entry for
             // every block that can be read here.
             if (Globals.bAnalyzed)
-              Globals.ECGblock.type = (byte)Globals.LstBlockTypes[(int)(lPt + (i * lChart) + lloc1)];
+              Globals.ECGblock.type = (byte)Globals.LstBlockTypes[(int)(lPt + (i * lChart) + lFirstBlock)];
 
             // Types 1 and 2 share one colour. The live path maps them the same way.
             if (Globals.ECGblock.type == 1) Globals.ECGblock.type = 2;
@@ -340,7 +340,7 @@ namespace ECG_Logger_Viewer {
             aColor = Globals.LstTypeColor[Globals.ECGblock.type];
 
             //Data reading
-            for (long i3=lPt * iZoom; i3 <= ((lPt + 1) * iZoom) - 1; i3++) {
+            for (long i3=lPt * iBlockSamples; i3 <= ((lPt + 1) * iBlockSamples) - 1; i3++) {
               // Reading carries on straight after the header. Hi-res words are masked to 10 bits.
               // Low-res bytes are multiplied by 4 onto the same 0..1020 range.
               if (Globals.ECGexam.bHiRes) iBase = Globals.objBR.ReadUInt16() & 1023;
@@ -357,7 +357,7 @@ namespace ECG_Logger_Viewer {
               }
 
               // Every 10 samples become one browser point: 7500 / 10 = 750 points per row. Each
-              // point is the cube root of the sum of cubes divided by 6. iZoom is a multiple of
+              // point is the cube root of the sum of cubes divided by 6. iBlockSamples is a multiple of
               // 10, so no partial group carries over between blocks or rows.
               if(i3 % 10 == 9) { //browser chart
                 Globals._frmMain.BROWSER_Chart.Series[(int)i].Points.AddXY(lChartPos, Math.Pow(squarerms/6, 1.0/3));

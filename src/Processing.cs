@@ -22,7 +22,7 @@ namespace ECG_Logger_Viewer
         public static bool ECG_Process(MemoryStream inStream, ref MemoryStream outStream)
         {
             var bProcess = false;
-            var SampleRate = 0;
+            var iBlockSamples = 0;
             var i = 0;
             long lPeak;
             List<ushort> LstData = new List<ushort>();
@@ -35,7 +35,7 @@ namespace ECG_Logger_Viewer
 
             try
             {
-                SampleRate = Read_Samples(inStream, "Processing_01", LstData);
+                iBlockSamples = Read_Samples(inStream, "Processing_01", LstData);
                 // ----------------------------------------------------------------
                 // find the R peaks: 250 samples a second either way, so a sample's index is its
                 // position in time; 8-bit samples are multiplied by 4 onto the 10-bit range
@@ -56,7 +56,7 @@ namespace ECG_Logger_Viewer
                     outStream = new MemoryStream();
                     inStream.Position = 0;
                     inStream.CopyTo(outStream);
-                    Block_Types(outStream, inStream.Length / Globals.SDC_BLOCK_SIZE, SampleRate);
+                    Block_Types(outStream, inStream.Length / Globals.SDC_BLOCK_SIZE, iBlockSamples);
                     BPM_min_max();
                     bProcess = true;
                 }
@@ -82,7 +82,7 @@ namespace ECG_Logger_Viewer
         // ================================================================
         private static int Read_Samples(MemoryStream inStream, string stProgress, List<ushort> LstData)
         {
-            var SampleRate = 0;
+            var iBlockSamples = 0;
             Globals.bEsc = false;
 
             // update and display status bar
@@ -110,9 +110,9 @@ namespace ECG_Logger_Viewer
 
                 // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
                 Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                SampleRate = Globals.ECGexam.bHiRes ? 250 : 500;
+                iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
 
-                for (int i = 0; i <= SampleRate - 1; i++)
+                for (int i = 0; i <= iBlockSamples - 1; i++)
                 {
                     LstData.Add(Globals.ECGexam.bHiRes ? (ushort)(Globals.objBR.ReadUInt16() & 1023) : Globals.objBR.ReadByte());
                 }
@@ -132,7 +132,7 @@ namespace ECG_Logger_Viewer
                     Globals.bEsc = false;
                 }
             }
-            return SampleRate;
+            return iBlockSamples;
         }
 
         // ================================================================
@@ -222,14 +222,14 @@ namespace ECG_Logger_Viewer
         // each block takes the type and RR of the last beat reached (0 before the first), as
         // Utility.Read_ECG_Data_File builds LstBlockTypes from a .data file
         // ================================================================
-        private static void Block_Types(MemoryStream outStream, long lBlocks, int SampleRate)
+        private static void Block_Types(MemoryStream outStream, long lBlocks, int iBlockSamples)
         {
             int j = 0;
 
             Globals.objBW = new BinaryWriter(outStream);
             for (long b = 0; b <= lBlocks - 1; b++)
             {
-                while (j <= Globals.LstPeaksPos.Count - 1 && Globals.LstPeaksPos[j] <= (b + 1) * SampleRate - 1) j++;
+                while (j <= Globals.LstPeaksPos.Count - 1 && Globals.LstPeaksPos[j] <= (b + 1) * iBlockSamples - 1) j++;
                 Globals.intRRtype = j == 0 ? 0 : (int)Globals.LstTypes[j - 1];
                 Globals.intRRdistance = j == 0 ? 0 : (int)Globals.LstRRdistances[j - 1];
                 Globals.LstBlockTypes.Add(Globals.intRRtype);
@@ -249,13 +249,13 @@ namespace ECG_Logger_Viewer
         public static bool ECG_Filtering(MemoryStream inStream, ref MemoryStream outStream)
         {
             var bFilter = false;
-            var SampleRate = 0;
+            var iBlockSamples = 0;
             int iValue;
             List<ushort> LstData = new List<ushort>();
 
             try
             {
-                SampleRate = Read_Samples(inStream, "Processing_02", LstData);
+                iBlockSamples = Read_Samples(inStream, "Processing_02", LstData);
 
                 if (!Globals.bEsc)
                 {
@@ -267,8 +267,8 @@ namespace ECG_Logger_Viewer
                     Globals.objBW = new BinaryWriter(outStream);
                     for (int k = 0; k <= LstData.Count - 1; k++)
                     {
-                        if (k % SampleRate == 0)
-                            Globals.objBW.BaseStream.Seek((long)(k / SampleRate) * Globals.SDC_BLOCK_SIZE + 12, SeekOrigin.Begin);
+                        if (k % iBlockSamples == 0)
+                            Globals.objBW.BaseStream.Seek((long)(k / iBlockSamples) * Globals.SDC_BLOCK_SIZE + 12, SeekOrigin.Begin);
                         iValue = (k < 2 || k > LstData.Count - 3)
                             ? LstData[k]
                             : (int)Math.Round((LstData[k - 2] + LstData[k - 1] + LstData[k] + LstData[k + 1] + LstData[k + 2]) / 5.0);

@@ -117,7 +117,7 @@ namespace ECG_Logger_Viewer
         //*********************************************************************************************
         // READ ECG DATA from file
         //*********************************************************************************************
-        public static void Read_ECG_Data_File(string stt, bool bGeneral)
+        public static void Read_ECG_Data_File(string sDataFile, bool bGeneral)
         {
             int level = 0;
             int intX = 0;
@@ -125,10 +125,10 @@ namespace ECG_Logger_Viewer
 
             string[] wrds = null;
 
-            if(File.Exists(stt))
+            if(File.Exists(sDataFile))
             { 
                 string line;
-                string[] lines = File.ReadAllText(stt).Split('\n');
+                string[] lines = File.ReadAllText(sDataFile).Split('\n');
                 //
                 // Detect section
                 //
@@ -235,7 +235,7 @@ namespace ECG_Logger_Viewer
                     // Block size in samples: 250 for hi-res, 500 otherwise. For example, lDuration
                     // 10 gives 2500 samples, which is 10 blocks hi-res or 5 blocks lo-res. Each
                     // block records the type of the last peak reached, or 0 before the first peak.
-                    int Limit = Globals.ECGexam.bHiRes ? 250 : 500;
+                    int iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
 
                     Globals.intRRtypePrev = 0;
                     for (intX = 0; intX <= Convert.ToInt64(Convert.ToInt64(Globals.ECGexam.lDuration)) * 250L - 1; intX++)
@@ -248,7 +248,7 @@ namespace ECG_Logger_Viewer
                             Globals.intRRtype = (int)Globals.LstTypes[intD];
                             intD++;
                         }
-                        if ((intX % Limit) == (Limit - 1))
+                        if ((intX % iBlockSamples) == (iBlockSamples - 1))
                         {
                             if (intD == 0)
                                 Globals.LstBlockTypes.Add(0);
@@ -264,7 +264,7 @@ namespace ECG_Logger_Viewer
         //*********************************************************************************************
         // SAVE ECG DATA
         //*********************************************************************************************
-        public static void Save_ECG_Data(string stt)
+        public static void Save_ECG_Data(string sDataFile)
         {
             List<string> contents = new List<string>();
             //
@@ -321,7 +321,7 @@ namespace ECG_Logger_Viewer
             //
             // Terminate file
             //
-            File.WriteAllText(stt, string.Join("\n", contents));
+            File.WriteAllText(sDataFile, string.Join("\n", contents));
         }
         //***********************************************************************
         // CHECK if FORM IS LOADED

@@ -20,14 +20,14 @@ namespace ECG_Logger_Viewer
             // Query l'assemblage pour récupérer les informations liées à ce programme en général et les passer à l'environnement:
             Lang_Form();
 
-            string[] Tb = Globals.AssemblyData.Version.Split('.');
+            string[] versionParts = Globals.AssemblyData.Version.Split('.');
             // Replaces the title Lang_Form just set; FrmAbout_01 serves as a format string with
             // the title as {0}.
             Text = string.Format(Globals.LgRM.GetString("FrmAbout_01"), Globals.AssemblyData.Title);
             LabelProductName.Text = Globals.AssemblyData.Title;
             // The year is taken from the clock at load time.
             LabelCopyright.Text = Globals.AssemblyData.Copyrights + "-" + DateTime.Now.Year;
-            LabelVersion.Text = "version " + Tb[0] + "." + Tb[1] + " build " + Tb[2] + "." + Tb[3];
+            LabelVersion.Text = "version " + versionParts[0] + "." + versionParts[1] + " build " + versionParts[2] + "." + versionParts[3];
             TextBoxDescription.Text = Globals.LgRM.GetString("StDESCRIPTION") + "\r\n\r\n" +
                                       Globals.LgRM.GetString("StWARNING");
         }

@@ -34,10 +34,10 @@ namespace ECG_Logger_Viewer
             Serial.SerialCMD("STANDBY", 100);
             // A reply of fewer than two lines leaves the label as it is. The first space-separated
             // token of the second line is the free space, e.g. "18%" turns red because 18 < 25.
-            string[] s = Serial.SerialCMD("FREE",1000).Split('\n');
-            if (s.Length > 1)
+            string[] lines = Serial.SerialCMD("FREE",1000).Split('\n');
+            if (lines.Length > 1)
             {
-                string t = s[1].Replace("\r", "");
+                string t = lines[1].Replace("\r", "");
                 LbSpace.Text = t.Split(' ')[0];
 
                 // This throws if the token is not a number once any "%" is removed.
@@ -104,7 +104,7 @@ namespace ECG_Logger_Viewer
         /// </summary>
         void OK_ButtonClick(object sender, EventArgs e)
         {
-            string w = "" ;
+            string sWarnings = "" ;
             int level = 64;
 
             // Record duration
@@ -146,17 +146,17 @@ namespace ECG_Logger_Viewer
             }
 
             if (level == 48)
-                w += Globals.LgRM.GetString("FrmHolter_11");
+                sWarnings += Globals.LgRM.GetString("FrmHolter_11");
 
             if (ChkClear.Checked)
             {
-                w += Globals.LgRM.GetString("FrmHolter_10");
+                sWarnings += Globals.LgRM.GetString("FrmHolter_10");
                 level = 48;
             }
 
             // Cancel is the default button, so pressing Enter starts nothing; choosing Cancel
             // returns and leaves the dialog open.
-            if (MessageBox.Show(Globals.LgRM.GetString("FrmHolter_12") + w + Globals.LgRM.GetString("FrmHolter_13"),
+            if (MessageBox.Show(Globals.LgRM.GetString("FrmHolter_12") + sWarnings + Globals.LgRM.GetString("FrmHolter_13"),
                 Globals.LgRM.GetString("Msg_Device"), MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.OK)
             {
@@ -210,12 +210,12 @@ namespace ECG_Logger_Viewer
             int level = 0;
 
             // get battery voltage
-            string[] s1 = Serial.SerialCMD("BATTERY", 200).Replace("\r", "").Split('\n');
+            string[] lines = Serial.SerialCMD("BATTERY", 200).Replace("\r", "").Split('\n');
 
             level = 0;
-            if (!string.IsNullOrEmpty(s1[0]))
+            if (!string.IsNullOrEmpty(lines[0]))
             {
-                level = Convert.ToInt32(s1[0]);
+                level = Convert.ToInt32(lines[0]);
                 // The cast truncates toward zero, so readings just above the floor still give 0.
                 level = Settings.Default.Rechargeable ? (int)((level - 4500) / 7.5) : (int)((level - 4900) / 11.25);
 
@@ -235,7 +235,7 @@ namespace ECG_Logger_Viewer
                 if (Settings.Default.Show_Probes)
                 {
                     LbCheckBatt.Visible = true;
-                    LbCheckBatt.Text = String.Format("{0:0.000} Volts", Convert.ToDecimal(s1[0]) / 1000);
+                    LbCheckBatt.Text = String.Format("{0:0.000} Volts", Convert.ToDecimal(lines[0]) / 1000);
                 }
             }
             return level;

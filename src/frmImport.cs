@@ -128,7 +128,7 @@ namespace ECG_Logger_Viewer
 
         private void CheckedListBox1ItemCheck(System.Object sender, ItemCheckEventArgs e)
         {
-			System.Windows.Forms.CheckedListBox.CheckedIndexCollection x = null;
+			System.Windows.Forms.CheckedListBox.CheckedIndexCollection checkedIndices = null;
 
 			if (e.NewValue != CheckState.Checked)
 			{
@@ -136,11 +136,11 @@ namespace ECG_Logger_Viewer
 			}
             // ItemCheck fires before the change, so CheckedIndices does not yet hold the new item.
             // Unchecking the old one keeps at most one item checked.
-            x = this.CheckedListBox1.CheckedIndices;
+            checkedIndices = this.CheckedListBox1.CheckedIndices;
 
-			if (x.Count > 0)
+			if (checkedIndices.Count > 0)
 			{
-                this.CheckedListBox1.SetItemChecked(x[0], false);
+                this.CheckedListBox1.SetItemChecked(checkedIndices[0], false);
 			}
 
 			this.ProgressBar.Visible = false;
@@ -257,7 +257,7 @@ namespace ECG_Logger_Viewer
 
 
         
-		public bool FileDump(string noFile, string sFilename)
+		public bool FileDump(string sFileNumber, string sFilename)
 		{
 			bool value = false;
 			string response;
@@ -269,7 +269,7 @@ namespace ECG_Logger_Viewer
 
 			value = false;
 
-			Serial.SerialCMD("D" + noFile, -1);
+			Serial.SerialCMD("D" + sFileNumber, -1);
 			Thread.Sleep(200);
 
 			try

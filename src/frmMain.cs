@@ -217,7 +217,7 @@ namespace ECG_Logger_Viewer
 
         private void frmMainLoad(Object sender, EventArgs e)
         {
-            bool ParamErr = false;
+            bool bDefaultsRestored = false;
 
             CenterToScreen();
             this.Height = 720;
@@ -246,18 +246,18 @@ namespace ECG_Logger_Viewer
             ToolStripStatusLabel5.Text = Globals.AssemblyData.Trademark + " - " + Globals.AssemblyData.Copyrights + "-" + System.DateTime.Now.Year;
             //
             // read DVI parameters from user .config file ( bradycardie, tachycardie,...)
-            ParamErr = Utility.Read_Params(ModifierKeys == Keys.Shift);
+            bDefaultsRestored = Utility.Read_Params(ModifierKeys == Keys.Shift);
 
             //Get hex file if wanting to update Firmware
-            string[] getFileName;
+            string[] hexFiles;
             // The arduino folder under the startup path must exist, or GetFiles throws. Only the
             // first .hex file found is used.
-            getFileName = Directory.GetFiles(Application.StartupPath + @"\arduino", "*.hex");
-            if (getFileName.Length > 0)
+            hexFiles = Directory.GetFiles(Application.StartupPath + @"\arduino", "*.hex");
+            if (hexFiles.Length > 0)
             {
                 // The file name must have at least three space-separated parts. The third, without
                 // ".hex" and "v", is the version: "a b v1.2.hex" gives "1.2".
-                Globals.stFWverFile = Path.GetFileName(getFileName[0]).Split(' ')[2].Replace(".hex", "").Replace("v", "");
+                Globals.stFWverFile = Path.GetFileName(hexFiles[0]).Split(' ')[2].Replace(".hex", "").Replace("v", "");
             }
             else
             {
@@ -267,10 +267,10 @@ namespace ECG_Logger_Viewer
 
             //
             Languages.InitLanguage(Settings.Default.Language);
-            // The language must be loaded before the localized ParamErr message below is shown.
+            // The language must be loaded before the localized bDefaultsRestored message below is shown.
             Languages.Lang_Form();
             //
-            if (ParamErr)
+            if (bDefaultsRestored)
                 MessageBox.Show(Globals.LgRM.GetString("Util_01"), Globals.LgRM.GetString("Msg_Params"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             //
             Globals.ECGblock.data = new ushort[500 + 1];
@@ -576,12 +576,12 @@ namespace ECG_Logger_Viewer
 
         private void EditPeak(int iAction)
         {
-            int iCoef;
+            int iBlockSamples;
             long lDataPos;
             bool OK;
             //Loop through the selected annotations.
             OK = false;
-            iCoef = 500;
+            iBlockSamples = 500;
             // AnPks is not null-checked here. The context menu only opens when AnPks has a
             // selected peak, so the menu items cannot reach this with AnPks null.
             for (long i = 0L; i <= Plot.AnPks.Length - 1; i++)
@@ -594,14 +594,14 @@ namespace ECG_Logger_Viewer
                     Globals.LstTypes[(int)(Plot.lFirstPeakNb + i)] = iAction;
                     // highres :  2 x data by packet, else lowres : 1 x data by packet
                     if (Globals.ECGexam.bHiRes)
-                        iCoef = 250;
+                        iBlockSamples = 250;
 
-                    // The file is a run of 512-byte packets, and each packet carries iCoef samples
-                    // (250 in high resolution, 500 otherwise). lPosition / iCoef is integer
+                    // The file is a run of 512-byte packets, and each packet carries iBlockSamples samples
+                    // (250 in high resolution, 500 otherwise). lPosition / iBlockSamples is integer
                     // division, so Truncate changes nothing. For example, hi-res sample 1300 gives
                     // 1300 / 250 = 5, so 5 * 512 = 2560, and the type byte is written at 2569. In
                     // low resolution, 1300 / 500 = 2, so the byte goes at 1033.
-                    lDataPos = Convert.ToInt64(Math.Truncate((double)(lPosition / iCoef))) * 512;
+                    lDataPos = Convert.ToInt64(Math.Truncate((double)(lPosition / iBlockSamples))) * 512;
                     //
                     Globals.objBR = new BinaryReader(Globals.streamECG);
                     Globals.objBW = new BinaryWriter(Globals.streamECG);
@@ -631,7 +631,7 @@ namespace ECG_Logger_Viewer
         public void BROWSER_ChartDoubleClick(System.Object sender, System.EventArgs e)
         {
             // The cast relies on the double click being raised with MouseEventArgs.
-            MouseEventArgs E = (MouseEventArgs)e;
+            MouseEventArgs me = (MouseEventArgs)e;
             long lPos;            
             double val;
 
@@ -639,10 +639,10 @@ namespace ECG_Logger_Viewer
             // 1 cm = 54,5 pixels
             // left limit = chart border left = 19 px
             //
-            val = Math.Truncate((E.Y - 19) / 54.5d) * 30;
+            val = Math.Truncate((me.Y - 19) / 54.5d) * 30;
             lPos = (long)val;
 
-            lPos = lPos + (long)Math.Truncate((E.X - 38) / 30.3d);
+            lPos = lPos + (long)Math.Truncate((me.X - 38) / 30.3d);
             lPos = lPos + HScrollBar1.Value;
 
             // Clamping to 0..Maximum keeps the HScrollBar1.Value assignment below in range.
@@ -689,7 +689,7 @@ namespace ECG_Logger_Viewer
             int[] iTypeSel = { 5, 0, 0, 1, 2, 3, 4 };
             long lPosition;
 
-            MouseEventArgs E = (MouseEventArgs)e;
+            MouseEventArgs me = (MouseEventArgs)e;
             if (Globals.ECGexam.lDuration > 0)
             {
                 if (HScrollBar1.Maximum > Globals.ECGexam.lDuration / 4)
@@ -697,7 +697,7 @@ namespace ECG_Logger_Viewer
                     // The X axis of the second chart area holds OLE Automation dates. Subtracting
                     // the exam start turns the clicked point into seconds, the unit the scroll bar
                     // uses.
-                    lPosition = (long)(DateTime.FromOADate(GRAPH_Chart.ChartAreas[1].AxisX.PixelPositionToValue(E.X)) - Globals.ECGexam.dDate).TotalSeconds;
+                    lPosition = (long)(DateTime.FromOADate(GRAPH_Chart.ChartAreas[1].AxisX.PixelPositionToValue(me.X)) - Globals.ECGexam.dDate).TotalSeconds;
                     // A click outside the exam goes to its start or its end.
                     if (lPosition < 0) lPosition = 0;
                     if (lPosition > HScrollBar1.Maximum) lPosition = HScrollBar1.Maximum;

@@ -120,7 +120,7 @@ namespace ECG_Logger_Viewer
 
         private void ToolStripTextBox2KeyDown(object sender, KeyEventArgs e)
         {
-            long stSeconds = 0L;
+            long lSeconds = 0L;
 
             if (e.KeyCode == Keys.Enter)
             {
@@ -130,7 +130,7 @@ namespace ECG_Logger_Viewer
                     // Only the time of day is used, so any date part in the text is ignored.
                     DateTime dt = DateTime.Parse(ToolStripTextBox2.Text);
                     TimeSpan t = dt.TimeOfDay;
-                    stSeconds = (long)t.Subtract(Globals.ECGexam.dDate.TimeOfDay).TotalSeconds;
+                    lSeconds = (long)t.Subtract(Globals.ECGexam.dDate.TimeOfDay).TotalSeconds;
                 }
                 catch
                 {
@@ -138,17 +138,17 @@ namespace ECG_Logger_Viewer
                     return;
                 }
 
-                if (stSeconds < 0L)
+                if (lSeconds < 0L)
                 {
                     // A typed clock time earlier than the recording's start time is read as
                     // falling on the next day. For example, with a start at 23:00 and a typed
                     // 01:30, the difference is -77400 s, which wraps to 9000 s.
-                    stSeconds += 86400L;
+                    lSeconds += 86400L;
                 }
 
                 // Times past the end of the recording are rejected with the same message as an
                 // unreadable time.
-                if (stSeconds > Globals.ECGexam.lDuration)
+                if (lSeconds > Globals.ECGexam.lDuration)
                 {
                     MessageBox.Show(Globals.LgRM.GetString("FrmMain_Code_04"), Globals.LgRM.GetString("Msg_Error"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -162,8 +162,8 @@ namespace ECG_Logger_Viewer
 
                 // The scrollbar value is in seconds from the recording start, which is the same
                 // position passed to the drawing call.
-                HScrollBar1.Value = (int)stSeconds;
-                Plot.Draw_File_Points(stSeconds, Globals.streamECG);
+                HScrollBar1.Value = (int)lSeconds;
+                Plot.Draw_File_Points(lSeconds, Globals.streamECG);
             }
         }
 
@@ -192,7 +192,7 @@ namespace ECG_Logger_Viewer
         private void EndSegmentToolStripMenuItemClick(object sender, EventArgs e)
         {
             long ssRange = 0L;
-            long lOffset = 0L;
+            long lBlocks = 0L;
 
             Globals.lSegmentEnd = HScrollBar1.Value;
             // Keeps the segment end within the scrollbar range.
@@ -203,8 +203,8 @@ namespace ECG_Logger_Viewer
             ssRange = Globals.lSegmentEnd - Globals.lSegmentStart;
             // Converts the segment length into 512-byte blocks. In low-res mode, a 600 s segment
             // is 300 blocks.
-            lOffset = Globals.ECGexam.bHiRes ? ssRange : ssRange / 2L;
-            MessageBox.Show("ECG segment length = " + TimeSpan.FromSeconds(ssRange).ToString("d\\ \\-\\ hh\\:mm\\:ss") + " (" + lOffset + " blocks)", "ECG Segment", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            lBlocks = Globals.ECGexam.bHiRes ? ssRange : ssRange / 2L;
+            MessageBox.Show("ECG segment length = " + TimeSpan.FromSeconds(ssRange).ToString("d\\ \\-\\ hh\\:mm\\:ss") + " (" + lBlocks + " blocks)", "ECG Segment", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void SaveSegmentToolStripMenuItemClick(object sender, EventArgs e)

@@ -38,22 +38,22 @@ namespace ECG_Logger_Viewer
                 {
                     // The current exam is copied into a scratch stream, the chosen file's bytes
                     // are written after it, and the result replaces streamECG before it is saved.
-                    MemoryStream test = new MemoryStream();
+                    MemoryStream mergeBuffer = new MemoryStream();
                     Globals.streamECG.Position = 0;
-                    Globals.streamECG.CopyTo(test);
-                    test.Position = Globals.streamECG.Length;
+                    Globals.streamECG.CopyTo(mergeBuffer);
+                    mergeBuffer.Position = Globals.streamECG.Length;
                     Globals.streamBuffer = new MemoryStream(File.ReadAllBytes(OpenFileDialog1.FileName));
-                    Globals.streamBuffer.CopyTo(test);
+                    Globals.streamBuffer.CopyTo(mergeBuffer);
                     Globals.streamECG = new MemoryStream();
-                    test.Position = 0;
-                    test.CopyTo(Globals.streamECG);
+                    mergeBuffer.Position = 0;
+                    mergeBuffer.CopyTo(Globals.streamECG);
                     // The merged stream is saved before the exam is closed.
                     SaveToolStripMenuItemClick(sender, e);
                     Plot.Close_ECG();
                 }
-                catch (Exception te)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(te.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -96,10 +96,10 @@ namespace ECG_Logger_Viewer
                         {
                             if (Settings.Default.AutoStart)
                             {
-                                Process pdfviewer = new Process();
-                                pdfviewer.StartInfo.FileName = Settings.Default.EDF_viewer;
-                                pdfviewer.StartInfo.Arguments = "\"" + Globals.sDestFilename + "\"";
-                                try { pdfviewer.Start(); } catch (Exception ew) { MessageBox.Show(ew.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+                                Process edfViewer = new Process();
+                                edfViewer.StartInfo.FileName = Settings.Default.EDF_viewer;
+                                edfViewer.StartInfo.Arguments = "\"" + Globals.sDestFilename + "\"";
+                                try { edfViewer.Start(); } catch (Exception ex) { MessageBox.Show(ex.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                             }
                         }
                         break;
@@ -111,7 +111,7 @@ namespace ECG_Logger_Viewer
                                 Process cmdviewer = new Process();
                                 cmdviewer.StartInfo.FileName = Settings.Default.Cmd;
                                 cmdviewer.StartInfo.Arguments = "\"" + Globals.sDestFilename + "\"";
-                                try { cmdviewer.Start(); } catch (Exception ew) { MessageBox.Show(ew.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+                                try { cmdviewer.Start(); } catch (Exception ex) { MessageBox.Show(ex.Message, Globals.LgRM.GetString("FrmMain_Code_02"), MessageBoxButtons.OK, MessageBoxIcon.Warning); }
                             }
                         }
                         break;
@@ -233,13 +233,13 @@ namespace ECG_Logger_Viewer
             dataGridView1.Columns[0].Width = 107;
             // Only top-level .data files are read. They are ordered by path, descending, in the
             // default string order.
-            foreach (string filedate in Directory.EnumerateFiles(Settings.Default.User_path + @"\" + 
+            foreach (string sDataFile in Directory.EnumerateFiles(Settings.Default.User_path + @"\" + 
                 CmbPatient.SelectedItem, "*.data", SearchOption.TopDirectoryOnly)
-                .OrderByDescending(filedate => filedate))
+                .OrderByDescending(sDataFile => sDataFile))
             {
                 // This call fills Globals.LstInfo and Globals.lRRtypeCount for one exam. Both are
                 // read immediately below, before the next file overwrites them.
-                Utility.Read_ECG_Data_File(filedate, true);
+                Utility.Read_ECG_Data_File(sDataFile, true);
                 // Efficiency is the share of beats that are not type 0, the artefact type used by
                 // the artefacts graph. For example, 150 of 1000 beats of type 0 gives 1 - 150/1000
                 // = 0.85. If all counts are zero this is 0/0, which gives NaN.
@@ -266,7 +266,7 @@ namespace ECG_Logger_Viewer
                     // The tooltip is the only place a row keeps its source file name. The
                     // double-click handlers rebuild the .hlr path from it, so it must hold the
                     // bare .data file name.
-                    dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].ToolTipText = Path.GetFileName(filedate);
+                    dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells[0].ToolTipText = Path.GetFileName(sDataFile);
                 }
             }
             if (dataGridView1.Rows.Count > 0)
@@ -289,9 +289,9 @@ namespace ECG_Logger_Viewer
         private void HistoryToolStripMenuItemClick(object sender, EventArgs e)
         { BtHistoryClick(sender, e); }
 
-        private void Open_HLR_file(string stt)
+        private void Open_HLR_file(string sFileName)
         {
-            if (File.Exists(stt))
+            if (File.Exists(sFileName))
             {
                 Globals.bECGliveDraw = false;
                 if (Globals.ECGexam.bIsDirty)
@@ -300,7 +300,7 @@ namespace ECG_Logger_Viewer
                             Globals.LgRM.GetString("FrmMain_Code_01"), Globals.LgRM.GetString("Msg_Info"),
                             MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel) return;
                 }
-                ECG_Logger_Viewer.Plot.Open_ECG_File(stt);
+                ECG_Logger_Viewer.Plot.Open_ECG_File(sFileName);
             }
         }
 
@@ -615,21 +615,21 @@ namespace ECG_Logger_Viewer
 
         #region TAB HISTORY <<<
 
-        private void Display_History(int intType)
+        private void Display_History(int intColumn)
         {
             long maxvalue = 0;
             // Sorting newest first here makes chart point i come from grid row i. The chart click
             // handlers rely on this to select and open rows by point index.
             dataGridView1.Sort(dataGridView1.Columns[0], System.ComponentModel.ListSortDirection.Descending);
             HISTORY_Chart.ChartAreas[0].AxisX.Title = "";
-            HISTORY_Chart.ChartAreas[0].AxisY.Title = intType == 5 ? "BPM" : Globals.LgRM.GetString("History_18");
+            HISTORY_Chart.ChartAreas[0].AxisY.Title = intColumn == 5 ? "BPM" : Globals.LgRM.GetString("History_18");
             HISTORY_Chart.ChartAreas[0].AxisY.LabelStyle.Format = "{0:## ##0}";
             HISTORY_Chart.ChartAreas[0].AxisX.LabelStyle.Format = "yyyy\nMMM";
-            HISTORY_Chart.Titles[0].Text = dataGridView1.Columns[intType].Name;
+            HISTORY_Chart.Titles[0].Text = dataGridView1.Columns[intColumn].Name;
             HISTORY_Chart.Series[0].Points.Clear();
             for (int i = 0; i < dataGridView1.RowCount; ++i)
             {
-                double value = Convert.ToDouble(dataGridView1.Rows[i].Cells[intType].Value);
+                double value = Convert.ToDouble(dataGridView1.Rows[i].Cells[intColumn].Value);
                 // The maximum is taken before the per-day scaling. It is only used to detect an
                 // all-zero series.
                 maxvalue = (long)value > maxvalue ? (long)value : maxvalue;
@@ -637,7 +637,7 @@ namespace ECG_Logger_Viewer
                 // Event-count columns (6 and up) are scaled to a 24-hour rate using the exam
                 // duration. For example, 30 events in 12 h gives 30 * 86400 / 43200 = 60 per day.
                 // A zero duration gives an infinite value.
-                if (intType > 5) value *= 86400.0 / TimeSpan.Parse(dataGridView1.Rows[i].Cells[1].Value.ToString()).TotalSeconds;
+                if (intColumn > 5) value *= 86400.0 / TimeSpan.Parse(dataGridView1.Rows[i].Cells[1].Value.ToString()).TotalSeconds;
                 HISTORY_Chart.Series[0].Points.AddXY(dataGridView1.Rows[i].Cells[0].Value, value);
                 HISTORY_Chart.Series[0].Points[i].ToolTip = value.ToString("## ##0");
                 HISTORY_Chart.Series[0].Points[i].MarkerStyle = pass >= Settings.Default.ECG_Eff ? MarkerStyle.Circle : MarkerStyle.None;

@@ -117,11 +117,11 @@ namespace ECG_Logger_Viewer
             {
                 // The lowest heart rate is where the RR interval is longest, hence the RR maximum.
                 // The result is clamped at 0 so the scroll bar never gets a negative value.
-                long tptr = Globals.ECGexam.lRRmaxDate - Globals.ECGexam.lEpoch - 1;
-                if (tptr < 0)
-                    tptr = 0;
-                Plot.Draw_File_Points(tptr, Globals.streamECG);
-                Globals._frmMain.HScrollBar1.Value = (int)tptr;
+                long lSecs = Globals.ECGexam.lRRmaxDate - Globals.ECGexam.lEpoch - 1;
+                if (lSecs < 0)
+                    lSecs = 0;
+                Plot.Draw_File_Points(lSecs, Globals.streamECG);
+                Globals._frmMain.HScrollBar1.Value = (int)lSecs;
                 return;
             }
             iDir = -2;
@@ -136,11 +136,11 @@ namespace ECG_Logger_Viewer
             if (CmbType.SelectedIndex == 6)               // max
             {
                 // The highest heart rate is where the RR interval is shortest.
-                long tptr = Globals.ECGexam.lRRMinDate - Globals.ECGexam.lEpoch - 1;
-                if (tptr < 0)
-                    tptr = 0;
-                Plot.Draw_File_Points(tptr, Globals.streamECG);
-                Globals._frmMain.HScrollBar1.Value = (int)tptr;
+                long lSecs = Globals.ECGexam.lRRMinDate - Globals.ECGexam.lEpoch - 1;
+                if (lSecs < 0)
+                    lSecs = 0;
+                Plot.Draw_File_Points(lSecs, Globals.streamECG);
+                Globals._frmMain.HScrollBar1.Value = (int)lSecs;
                 return;
             }
             iDir = 2;
@@ -170,7 +170,7 @@ namespace ECG_Logger_Viewer
         //--------------------------------------------------------
         void GetNext()
         {
-            long i = 0;
+            long lBlock = 0;
 
             // Returns before the wait cursor is set, so there is nothing to restore.
             if (Globals.bOpened == false)
@@ -225,15 +225,15 @@ namespace ECG_Logger_Viewer
             } while (Globals.LstTypes[(int)lItem] != iBlockType);
 
             // finding Block
-            i = Convert.ToInt64(Math.Truncate(Globals.LstPeaksPos[(int)lItem] / 250.0));
+            lBlock = Convert.ToInt64(Math.Truncate(Globals.LstPeaksPos[(int)lItem] / 250.0));
             // Block index of the found beat. A peak at 1260 gives 1260 / 250.0 = 5.04, truncated
             // to block 5.
-            Globals._frmMain.HScrollBar1.Value = (int)i;
-            Plot.Draw_File_Points(i, Globals.streamECG);
+            Globals._frmMain.HScrollBar1.Value = (int)lBlock;
+            Plot.Draw_File_Points(lBlock, Globals.streamECG);
             // Remembering the beat lets repeated Prev/Next step past other beats in the same
             // block. Restarting from the block would find the same beat again.
             lItemPrev = lItem;
-            lBlockPrev = i;
+            lBlockPrev = lBlock;
             Cursor = Cursors.Default;
         }
 

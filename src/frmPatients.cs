@@ -56,10 +56,10 @@ namespace ECG_Logger_Viewer
             TxtBirth.Text = "";
             TxtGender.Text = "";
             TxtNotes.Text = "";
-            string stt = Settings.Default.User_path + TxtName.Text + @"\" + Globals.stPatientFilename;
-            if (!File.Exists(stt)) return;
+            string sPatientFile = Settings.Default.User_path + TxtName.Text + @"\" + Globals.stPatientFilename;
+            if (!File.Exists(sPatientFile)) return;
             // patient.ini lines: KEY=value
-            foreach (string line in File.ReadAllLines(stt))
+            foreach (string line in File.ReadAllLines(sPatientFile))
             {
                 int i = line.IndexOf('=');
                 if (i < 0) continue;

@@ -36,7 +36,7 @@ namespace ECG_Logger_Viewer
             // This is the fraction of beats whose type is not 0. For example, 950 of 1000 beats of
             // type 0 gives 0.05. With no peaks it is 0/0 = NaN, so it is only used inside the
             // Count > 0 branch.
-            double HeartFail = 1 - ((double)Globals.lRRtypeCount[0] / Globals.LstPeaksPos.Count);
+            double dEfficiency = 1 - ((double)Globals.lRRtypeCount[0] / Globals.LstPeaksPos.Count);
             long NoSamples = 0;
 
             szText += Globals.LgRM.GetString("FrmReport_01") + "\t" + Globals.ECGexam.dDate.ToString(Globals.LgRM.GetString("Date_06")) + "\n";
@@ -47,8 +47,8 @@ namespace ECG_Logger_Viewer
             {
                 // Abnormal time is estimated as duration times that fraction rather than measured:
                 // 3600 s × 0.05 = 180 s.
-                szText = szText + Globals.LgRM.GetString("FrmReport_04") + "\t" + TimeSpan.FromSeconds(Globals.ECGexam.lDuration * HeartFail).ToString(Globals.LgRM.GetString("Date_07")) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_05") + "\t" + (Convert.ToInt32(HeartFail * 100)).ToString() + " %\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_04") + "\t" + TimeSpan.FromSeconds(Globals.ECGexam.lDuration * dEfficiency).ToString(Globals.LgRM.GetString("Date_07")) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_05") + "\t" + (Convert.ToInt32(dEfficiency * 100)).ToString() + " %\n";
 
                 szText += "\n";
 
