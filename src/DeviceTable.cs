@@ -132,10 +132,8 @@ namespace ECG_Logger_Viewer
             // Only the folder has to exist. The placeholder name never does.
             ofd.CheckPathExists = true;
 
-            var Response = ofd.ShowDialog();
-
             // need extra handling of Path for generic folder selection 
-            if (Response == DialogResult.OK)
+            if (ofd.ShowDialog() == DialogResult.OK)
             {
                 if (IsDirectory)
                 {

@@ -18,7 +18,6 @@ namespace ECG_Logger_Viewer
         public static bool ECG_Export_EDF(int iMode, MemoryStream inStream, string EDF_filename)
         {
             // initial conditions
-            var ExportEDF = false;
             var iBlockSamples = 0;
             var i = 0;
             string Header = null;
@@ -30,7 +29,6 @@ namespace ECG_Logger_Viewer
             // 216 reserved space
 
             var sEmpty = new string(' ', 80); // create empty string
-            byte[] dataWrite = null;
 
             // open output edf file and step through edf buffer
             FileStream outStream = null;
@@ -38,12 +36,11 @@ namespace ECG_Logger_Viewer
             // ----------------------------------------------------------------
             // initialize export edf
             // ----------------------------------------------------------------
-            ExportEDF = false;
             Globals.bEsc = false;
 
             // update and display status bar
             Globals._frmMain.ProgressBar1.Maximum = (int)Globals.ECGexam.lFilesize;
-            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
+            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", 8.25f, FontStyle.Regular);
             Globals._frmMain.LbProgress.Text = Globals.LgRM.GetString("FrmMain_Code_06");
             Globals._frmMain.ProgressBar1.Value = 0;
             Globals._frmMain.ProgressBar1.Visible = true;
@@ -57,7 +54,7 @@ namespace ECG_Logger_Viewer
             var OutputEDF_filename = EDF_filename.Remove(EDF_filename.Length - 4);
             // The last four characters of the given name are taken to be the extension, e.g.
             // "exam.sdc" becomes "exam.edf". Any mode other than ECG_EXP_EDF gets ".bdf".
-            OutputEDF_filename = (iMode == (int)Globals.ECG_EXP_EDF)
+            OutputEDF_filename = (iMode == Globals.ECG_EXP_EDF)
                 ? OutputEDF_filename + ".edf"
                 : OutputEDF_filename + ".bdf";
 
@@ -71,7 +68,7 @@ namespace ECG_Logger_Viewer
             outStream = new FileStream(OutputEDF_filename, FileMode.Create);
 
             // 8           Ascii header is 8 characters
-            Header = (iMode == (int)Globals.ECG_EXP_EDF) ? "0" : (char)255 + "BIOSEMI";
+            Header = (iMode == Globals.ECG_EXP_EDF) ? "0" : (char)255 + "BIOSEMI";
             // Adding spaces and then cutting keeps every field at its fixed width and truncates
             // longer values. The BDF id is char 255 plus "BIOSEMI", exactly 8 characters.
             Header = (Header + sEmpty).Substring(0, 8);
@@ -131,7 +128,7 @@ namespace ECG_Logger_Viewer
             // A considerable amount of (private or added commercially)
             // software does not allow filetypes other than 'EDF'.
             // This field might then contain the text below (bytes 193 thru 204) EDF_Prefix(0 thru 3), EDF_Type and EDF_Suffix
-            Header = (iMode == (int)Globals.ECG_EXP_EDF) ? Header + "EDF  " : Header + "24BIT";
+            Header = (iMode == Globals.ECG_EXP_EDF) ? Header + "EDF  " : Header + "24BIT";
             // "EDF  " or "24BIT" is 5 characters; with 39 spaces it fills the 44-character
             // reserved field.
             Header += sEmpty.Substring(0, 39);
@@ -250,11 +247,10 @@ namespace ECG_Logger_Viewer
                         // 8-bit samples were multiplied by 4 to share the scale of the 10-bit
                         // ones, e.g. 255 becomes 1020. BitConverter uses machine byte order, which
                         // is little-endian on Windows x86/x64.
-                        dataWrite = BitConverter.GetBytes(Globals.ECGblock.data[i]);
-                        outStream.Write(dataWrite, 0, 2);
+                        outStream.Write(BitConverter.GetBytes(Globals.ECGblock.data[i]), 0, 2);
 
                         // add trigger for 3 byte dataformat
-                        if (iMode == (int)Globals.ECG_EXP_BDF)
+                        if (iMode == Globals.ECG_EXP_BDF)
                         {
                             // A zero high byte widens each sample to 3 bytes without changing its
                             // value.
@@ -298,8 +294,7 @@ namespace ECG_Logger_Viewer
             Globals._frmMain.ProgressBar1.Visible = false;
 
             // True unless the user confirmed cancelling.
-            ExportEDF = !Globals.bEsc;
-            return ExportEDF;
+            return !Globals.bEsc;
         }
     }
 }

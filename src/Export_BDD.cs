@@ -75,7 +75,6 @@ private static byte[] LOOKUP;
         // ================================================================
         public static bool ECG_Export_BDD(MemoryStream inStream)
         {
-            var ExportBDD = false;
             var i = 0;
             var iBlockSamples = 0;
 
@@ -85,7 +84,6 @@ private static byte[] LOOKUP;
             // ----------------------------------------------------------------
             // initialize export edf
             // ----------------------------------------------------------------
-            ExportBDD = false;
             Globals.bEsc = false;
             Globals.bCheckForced = true;
             Globals.lgSampleCnt = 0;
@@ -97,7 +95,7 @@ private static byte[] LOOKUP;
 
             // update and display status bar
             Globals._frmMain.ProgressBar1.Maximum = (int)Globals.ECGexam.lFilesize;
-            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
+            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", 8.25f, FontStyle.Regular);
             Globals._frmMain.LbProgress.Text = "Exporting...";
             Globals._frmMain.ProgressBar1.Value = 0;
             Globals._frmMain.ProgressBar1.Visible = true;
@@ -175,7 +173,7 @@ private static byte[] LOOKUP;
                             : (ushort)(Globals.objBR.ReadByte() * 4);
                         // Dividing by 4 turns 0..1023 into an index of 0..255, e.g. 1023/4 = 255.
                         // For 8-bit blocks the earlier *4 and this /4 give back the original byte.
-                        outStream.WriteByte(Convert.ToByte(LOOKUP[Convert.ToInt32((Globals.ECGblock.data[i] / 4))]));
+                        outStream.WriteByte(LOOKUP[Globals.ECGblock.data[i] / 4]);
                         // This count becomes NSAMPLES, DURATIONEXAM and the END event position in
                         // the text file.
                         Globals.lgSampleCnt++;
@@ -224,9 +222,8 @@ private static byte[] LOOKUP;
             // update and display status bar
             Globals._frmMain.Panel1.Visible = false;
             Globals._frmMain.ProgressBar1.Visible = false;
-            ExportBDD = !Globals.bEsc;
             Globals.bCheckForced = false;
-            return ExportBDD;
+            return !Globals.bEsc;
         }
 
         public static void InfoFileHeader(StreamWriter fsTXT)
@@ -300,7 +297,6 @@ private static byte[] LOOKUP;
             string stShapes = ""; long lgEnd = 0; int intPoints; long lgStart = 0;
             long lgShapes = 0L;
             long j = 0L;
-            long k = 0L;
 
             // Peaks Main Loop
             fsTXT.WriteLine("[PEAKS4]=$" + Globals.LstPeaksPos.Count + "$");
@@ -327,7 +323,7 @@ private static byte[] LOOKUP;
                     {
                         // The boundary is the midpoint of two peaks, e.g. 1000 and 1200 give 1100,
                         // and the next segment starts there.
-                        if (j < Globals.LstPeaksPos.Count) lgEnd = Convert.ToInt64((Globals.LstPeaksPos[(int)(j - 1)] + Globals.LstPeaksPos[(int)j]) / 2);
+                        if (j < Globals.LstPeaksPos.Count) lgEnd = (Globals.LstPeaksPos[(int)(j - 1)] + Globals.LstPeaksPos[(int)j]) / 2;
                         // The final segment ends at the last peak instead of a midpoint.
                         if (j == Globals.LstPeaksPos.Count) lgEnd = Globals.LstPeaksPos[(int)(j - 1)];
                         InfoShape.Add("[START]=$" + lgStart + "$");

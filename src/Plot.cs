@@ -407,7 +407,7 @@ namespace ECG_Logger_Viewer {
           AnPks[nb-1].Name = "peak_" + i;
           // Offset from the left edge of the screen, plus 2 points. The marker is anchored only
           // when that point is among those drawn.
-          j = (int)(Globals.LstPeaksPos[i]-lSecs * 250 + Convert.ToInt32(2));
+          j = (int)(Globals.LstPeaksPos[i]-lSecs * 250 + 2);
 
           AnPks[nb-1].Alignment = ContentAlignment.MiddleCenter;
           AnPks[nb-1].Y = 2960;
@@ -514,7 +514,7 @@ namespace ECG_Logger_Viewer {
 
             if (Globals.iPeakTypeLive == 1) Globals.iPeakTypeLive = 2;
 
-            AnType.Text = "[" + Globals.LstTypeNames[(int)Globals.iPeakTypeLive] + "]";
+            AnType.Text = "[" + Globals.LstTypeNames[Globals.iPeakTypeLive] + "]";
 
             if (Globals.iPeakTypeLive != 0) {
               if (Globals.iPeakBPM > 0) AnBPM.Text = Globals.iPeakBPM + " BPM";
@@ -530,7 +530,7 @@ namespace ECG_Logger_Viewer {
 
           // When a frame has no type field, the point takes the type from the last frame that had
           // one.
-          Globals._frmMain.ECG_Chart.Series[0].Points[z].Color = Globals.LstTypeColor[(int)Globals.iPeakTypeLive];
+          Globals._frmMain.ECG_Chart.Series[0].Points[z].Color = Globals.LstTypeColor[Globals.iPeakTypeLive];
 
           //LED BPM
           if (iCountBPM > 0) {
@@ -605,7 +605,7 @@ namespace ECG_Logger_Viewer {
       AnHRV.Text = Globals.LgRM.GetString("FrmMain_Mn_54") + (60000/Globals.ECGexam.dRRmean).ToString("##0") + " BPM  -  " + Globals.LgRM.GetString("FrmMain_Mn_55") + Globals.ECGexam.dDate.ToString(Globals.LgRM.GetString("Date_04"));
       // lDuration / 12 is a long division, so the fraction is dropped before the conversion.
       // Example: 725 s gives 60.
-      dLen = Convert.ToDouble(Globals.ECGexam.lDuration / 12);
+      dLen = Globals.ECGexam.lDuration / 12;
 
       Globals._frmMain.GRAPH_Chart.Series[0].Points.Clear();
       Globals._frmMain.GRAPH_Chart.ChartAreas[0].AxisX.LabelStyle.Format = Globals.LgRM.GetString("Date_05");
@@ -651,7 +651,7 @@ namespace ECG_Logger_Viewer {
         lArtCnt = 0;
         lEvtCnt = 0;
         for(int i=0; i <= Globals.LstPeaksPos.Count - 1; i++) {
-          dt = Globals.ECGexam.dDate.AddSeconds(Convert.ToInt32(Globals.LstPeaksPos[i] / 250)); //lecture type et rr
+          dt = Globals.ECGexam.dDate.AddSeconds(Globals.LstPeaksPos[i] / 250); //lecture type et rr
           // Only beats with a non-zero type and a positive RR count toward the mean rate.
           if(Globals.LstTypes[i] != 0 && Globals.LstRRdistances[i] > 0) {
             imeanBPM += Globals.LstRRdistances[i];
@@ -678,10 +678,10 @@ namespace ECG_Logger_Viewer {
             lArtCnt = 0;
             lBpmCnt = 0;
 
-            if ((dt > Globals.ECGexam.dDate.AddSeconds(Convert.ToInt32(k * Globals.ECGexam.lDuration / 12))) || (i == Globals.LstPeaksPos.Count-1)) {
+            if ((dt > Globals.ECGexam.dDate.AddSeconds(k * Globals.ECGexam.lDuration / 12)) || (i == Globals.LstPeaksPos.Count-1)) {
               // The point is placed in the middle of twelfth k. Example: 3600 s and k=1 gives 300
               // − 150 = 150 s.
-              Globals._frmMain.GRAPH_Chart.Series[2].Points.AddXY(Globals.ECGexam.dDate.AddSeconds(Convert.ToInt64((k * Globals.ECGexam.lDuration / 12) - Globals.ECGexam.lDuration / 24)), lEvtCnt);
+              Globals._frmMain.GRAPH_Chart.Series[2].Points.AddXY(Globals.ECGexam.dDate.AddSeconds((k * Globals.ECGexam.lDuration / 12) - Globals.ECGexam.lDuration / 24), lEvtCnt);
               lEvtCnt = 0;
               k++;
             }
@@ -719,13 +719,13 @@ namespace ECG_Logger_Viewer {
         AnEvt[i] = new TextAnnotation();
         // Maps the event time in seconds onto chart percent from 6.9 to 96.5. Example: an event at
         // half the duration sits at 51.7.
-        AnEvt[i].X = (89.6 * ((double)Globals.LstEventsPos[i] / (double)Globals.ECGexam.lDuration)) + 6.9;
+        AnEvt[i].X = (89.6 * ((double)Globals.LstEventsPos[i] / Globals.ECGexam.lDuration)) + 6.9;
         AnEvt[i].Alignment = ContentAlignment.MiddleLeft;
         AnEvt[i].Y = 26.5;
         AnEvt[i].Width = 1;
         AnEvt[i].ForeColor = Color.DarkGreen;
         AnEvt[i].Font = new Font("Wingdings", 11, FontStyle.Regular);
-        AnEvt[i].ToolTip = Globals.LstEventsDesc[i] + "\n" + Globals.ECGexam.dDate.AddSeconds((double)Globals.LstEventsPos[i]).ToString("HH:mm:ss");
+        AnEvt[i].ToolTip = Globals.LstEventsDesc[i] + "\n" + Globals.ECGexam.dDate.AddSeconds(Globals.LstEventsPos[i]).ToString("HH:mm:ss");
         AnEvt[i].Text = '¹' + "\n" + 't';
         AnEvt[i].AllowSelecting = false;
         AnEvt[i].Visible = true;

@@ -87,7 +87,7 @@ namespace ECG_Logger_Viewer
 
             // update and display status bar
             Globals._frmMain.ProgressBar1.Maximum = (int)inStream.Length;
-            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", (float)8.25, FontStyle.Regular);
+            Globals._frmMain.LbProgress.Font = new System.Drawing.Font("MS Sans Serif", 8.25f, FontStyle.Regular);
             Globals._frmMain.LbProgress.Text = Globals.LgRM.GetString(stProgress);
             Globals._frmMain.ProgressBar1.Value = 0;
             Globals._frmMain.ProgressBar1.Visible = true;

@@ -134,8 +134,7 @@ namespace ECG_Logger_Viewer
                 //
                 foreach (string iLine in lines)
                 {
-                    line = iLine;
-                    line = line.Replace("\r", "");
+                    line = iLine.Replace("\r", "");
 
                     // [GENERAL] and [PARAMS] reset iIDX so each fills its own array from index 0.
                     // Data lines keep the level of the last header seen.
@@ -203,8 +202,8 @@ namespace ECG_Logger_Viewer
                                 // READ PEAKS, TYPES, DISTANCES
                                 //
                                 Globals.LstPeaksPos.Add(Convert.ToInt64(wrds[0]));
-                                Globals.LstTypes.Add((Int64)Convert.ToInt32(wrds[1]));
-                                Globals.LstRRdistances.Add((Int64)Convert.ToInt32(wrds[2]));
+                                Globals.LstTypes.Add(Convert.ToInt32(wrds[1]));
+                                Globals.LstRRdistances.Add(Convert.ToInt32(wrds[2]));
                                 break;
                         }
                     }
@@ -238,7 +237,7 @@ namespace ECG_Logger_Viewer
                     int iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
 
                     Globals.intRRtypePrev = 0;
-                    for (intX = 0; intX <= Convert.ToInt64(Convert.ToInt64(Globals.ECGexam.lDuration)) * 250L - 1; intX++)
+                    for (intX = 0; intX <= Globals.ECGexam.lDuration * 250L - 1; intX++)
                     {
                         // Peak positions must be ascending and each must equal a sample index, or
                         // intD stops advancing. The bounds test comes first, so LstPeaksPos[intD]
@@ -350,7 +349,6 @@ namespace ECG_Logger_Viewer
             //
             // Elenca le cartelle dei pazienti
             //
-            string stPatient;
             // Each subfolder of User_path that lacks the System attribute counts as one patient.
             var PatientList = new DirectoryInfo(Settings.Default.User_path).GetDirectories()
                                                                                       .Where(a => (a.Attributes & FileAttributes.System) == 0)
@@ -358,8 +356,7 @@ namespace ECG_Logger_Viewer
             foreach (var Patient in PatientList)
             {
                 Array.Resize(ref(Globals.sPatient), iIDX + 1);
-                stPatient = System.IO.Path.GetFileName(Patient);
-                Globals.sPatient[iIDX] = stPatient;
+                Globals.sPatient[iIDX] = System.IO.Path.GetFileName(Patient);
                 Globals._frmMain.CmbPatient.Items.Add(Globals.sPatient[iIDX]);
                 iIDX++;
             }

@@ -37,8 +37,7 @@ namespace ECG_Logger_Viewer
             string[] lines = Serial.SerialCMD("FREE",1000).Split('\n');
             if (lines.Length > 1)
             {
-                string t = lines[1].Replace("\r", "");
-                LbSpace.Text = t.Split(' ')[0];
+                LbSpace.Text = lines[1].Replace("\r", "").Split(' ')[0];
 
                 // This throws if the token is not a number once any "%" is removed.
                 if (Convert.ToDecimal(LbSpace.Text.Replace("%","")) < 25)
@@ -55,7 +54,7 @@ namespace ECG_Logger_Viewer
                 RbAKLN.Checked = true;
 
             // select recording time
-            switch ((int)Settings.Default.Recording)
+            switch (Settings.Default.Recording)
             {
                 // Any other stored value leaves no duration checked, and OK then sends the stored
                 // value unchanged.

@@ -245,12 +245,9 @@ namespace ECG_Logger_Viewer
 
 		public void InfoDump()
 		{
-			string imported;
-
-			imported = Serial.SerialCMD("D__",100);
 			// User_path must end with a directory separator, because the name is appended
 			// directly.
-			System.IO.File.WriteAllText(Settings.Default.User_path + this.sInfoFilename, imported);
+			System.IO.File.WriteAllText(Settings.Default.User_path + this.sInfoFilename, Serial.SerialCMD("D__",100));
 		}
 
 
@@ -259,23 +256,18 @@ namespace ECG_Logger_Viewer
         
 		public bool FileDump(string sFileNumber, string sFilename)
 		{
-			bool value = false;
-			string response;
 			byte[] imported;
 
 			int bytesRead = 0;
 			int currentFill = 0;
 			int remaining = 0;
 
-			value = false;
-
 			Serial.SerialCMD("D" + sFileNumber, -1);
 			Thread.Sleep(200);
 
 			try
 			{
-				response = Serial.ComSerialPort.ReadLine();
-				this.count = Convert.ToInt64(response);
+				this.count = Convert.ToInt64(Serial.ComSerialPort.ReadLine());
 				// Limits the size so the int casts for the buffer, the progress maximum and the
 				// remaining count hold.
 				if (this.count < 0 || this.count >= int.MaxValue)
@@ -345,7 +337,7 @@ namespace ECG_Logger_Viewer
 				Serial.ComSerialPort.ReadTimeout = 5;
 				Cursor.Current = Cursors.Default;
 				MessageBox.Show(ex.Message);
-				return value;
+				return false;
 			}
 
 			try
@@ -368,9 +360,7 @@ namespace ECG_Logger_Viewer
 			Serial.ComSerialPort.ReadTimeout = 5;
 			Cursor.Current = Cursors.Default;
 
-			value = !Globals.bEsc;
-
-			return value;
+			return !Globals.bEsc;
 		}
 
 

@@ -495,7 +495,7 @@ namespace ECG_Logger_Viewer
             //
             // draw time line
             //
-            GRAPH_Chart.Annotations["TimeLine"].X = (89.6d * HScrollBar1.Value / (double)HScrollBar1.Maximum) + 7.8d;
+            GRAPH_Chart.Annotations["TimeLine"].X = (89.6d * HScrollBar1.Value / HScrollBar1.Maximum) + 7.8d;
         }          
         #endregion
 
@@ -598,10 +598,10 @@ namespace ECG_Logger_Viewer
 
                     // The file is a run of 512-byte packets, and each packet carries iBlockSamples samples
                     // (250 in high resolution, 500 otherwise). lPosition / iBlockSamples is integer
-                    // division, so Truncate changes nothing. For example, hi-res sample 1300 gives
+                    // division. For example, hi-res sample 1300 gives
                     // 1300 / 250 = 5, so 5 * 512 = 2560, and the type byte is written at 2569. In
                     // low resolution, 1300 / 500 = 2, so the byte goes at 1033.
-                    lDataPos = Convert.ToInt64(Math.Truncate((double)(lPosition / iBlockSamples))) * 512;
+                    lDataPos = lPosition / iBlockSamples * 512;
                     //
                     Globals.objBR = new BinaryReader(Globals.streamECG);
                     Globals.objBW = new BinaryWriter(Globals.streamECG);
@@ -633,14 +633,12 @@ namespace ECG_Logger_Viewer
             // The cast relies on the double click being raised with MouseEventArgs.
             MouseEventArgs me = (MouseEventArgs)e;
             long lPos;            
-            double val;
 
             // point plotted = 24/cm
             // 1 cm = 54,5 pixels
             // left limit = chart border left = 19 px
             //
-            val = Math.Truncate((me.Y - 19) / 54.5d) * 30;
-            lPos = (long)val;
+            lPos = (long)(Math.Truncate((me.Y - 19) / 54.5d) * 30);
 
             lPos = lPos + (long)Math.Truncate((me.X - 38) / 30.3d);
             lPos = lPos + HScrollBar1.Value;
@@ -661,12 +659,10 @@ namespace ECG_Logger_Viewer
         private void BROWSER_ChartMouseMove(System.Object sender, MouseEventArgs e)
         {
             long lPos;
-            double val;
 
             // Same pixel-to-second mapping as the double click, but unclamped; it only feeds the
             // hover label.
-            val = Math.Truncate((e.Y - 19) / 54.5d) * 30;            
-            lPos = (long)val;
+            lPos = (long)(Math.Truncate((e.Y - 19) / 54.5d) * 30);
             lPos = lPos + (long)Math.Truncate((e.X - 38) / 30.3d);
             lPos = lPos + HScrollBar1.Value;
             Plot.AnOrigin.Text = "● " + Globals.ECGexam.dDate.AddSeconds(lPos).ToString(Globals.LgRM.GetString("Date_03")) + " ( " + TimeSpan.FromSeconds(lPos).ToString(@"d\ \-\ hh\:mm\:ss") +" )";

@@ -128,9 +128,7 @@ namespace ECG_Logger_Viewer
                 try
                 {
                     // Only the time of day is used, so any date part in the text is ignored.
-                    DateTime dt = DateTime.Parse(ToolStripTextBox2.Text);
-                    TimeSpan t = dt.TimeOfDay;
-                    lSeconds = (long)t.Subtract(Globals.ECGexam.dDate.TimeOfDay).TotalSeconds;
+                    lSeconds = (long)DateTime.Parse(ToolStripTextBox2.Text).TimeOfDay.Subtract(Globals.ECGexam.dDate.TimeOfDay).TotalSeconds;
                 }
                 catch
                 {
@@ -216,7 +214,7 @@ namespace ECG_Logger_Viewer
             ssRange = Globals.lSegmentEnd - Globals.lSegmentStart;
 
             // The default name is the segment start clock time followed by the segment length.
-            SaveFileDialog1.FileName = Globals.ECGexam.dDate.AddSeconds((double)Globals.lSegmentStart).ToString("yyyy-MM-dd_HHmmss ") + TimeSpan.FromSeconds(ssRange).ToString("d\\-hhmmss") + " segment.hlr";
+            SaveFileDialog1.FileName = Globals.ECGexam.dDate.AddSeconds(Globals.lSegmentStart).ToString("yyyy-MM-dd_HHmmss ") + TimeSpan.FromSeconds(ssRange).ToString("d\\-hhmmss") + " segment.hlr";
             SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_01");
             SaveFileDialog1.FilterIndex = 1;
             SaveFileDialog1.InitialDirectory = Globals.sPatientPath;

@@ -225,9 +225,9 @@ namespace ECG_Logger_Viewer
             } while (Globals.LstTypes[(int)lItem] != iBlockType);
 
             // finding Block
-            lBlock = Convert.ToInt64(Math.Truncate(Globals.LstPeaksPos[(int)lItem] / 250.0));
-            // Block index of the found beat. A peak at 1260 gives 1260 / 250.0 = 5.04, truncated
-            // to block 5.
+            lBlock = Globals.LstPeaksPos[(int)lItem] / 250;
+            // Block index of the found beat. A peak at 1260 gives 1260 / 250, that is
+            // block 5.
             Globals._frmMain.HScrollBar1.Value = (int)lBlock;
             Plot.Draw_File_Points(lBlock, Globals.streamECG);
             // Remembering the beat lets repeated Prev/Next step past other beats in the same

@@ -37,7 +37,6 @@ namespace ECG_Logger_Viewer
             // type 0 gives 0.05. With no peaks it is 0/0 = NaN, so it is only used inside the
             // Count > 0 branch.
             double dEfficiency = 1 - ((double)Globals.lRRtypeCount[0] / Globals.LstPeaksPos.Count);
-            long NoSamples = 0;
 
             szText += Globals.LgRM.GetString("FrmReport_01") + "\t" + Globals.ECGexam.dDate.ToString(Globals.LgRM.GetString("Date_06")) + "\n";
             szText = szText + Globals.LgRM.GetString("FrmReport_02") + "\t" + Utility.GetDate(Globals.ECGexam.lEpoch + Globals.ECGexam.lDuration, true).ToString(Globals.LgRM.GetString("Date_06")) + "\n";
@@ -77,12 +76,11 @@ namespace ECG_Logger_Viewer
 
                 szText += "\n";
                 // The row below reports the count of beats of type 2.
-                NoSamples = Globals.lRRtypeCount[2];
                 szText = szText + Globals.LgRM.GetString("FrmReport_11") + "\t" + Globals.LgRM.GetString("FrmReport_18") + "\t" + Globals.LgRM.GetString("FrmReport_19") + "\t "
                     + Globals.LgRM.GetString("FrmReport_20") + "\n";
                 szText += "────────────────────────────────────────────────────────────\n";
                           
-                szText = szText + Globals.LgRM.GetString("FrmReport_12") + "\t" + string.Format("{0,7:### ##0}", NoSamples) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_12") + "\t" + string.Format("{0,7:### ##0}", Globals.lRRtypeCount[2]) + "\n";
                 szText = szText + Globals.LgRM.GetString("FrmReport_13") + "\t" + Processing.ECG_Stats(5) + "\n";
                 szText = szText + Globals.LgRM.GetString("FrmReport_14") + "\t" + Processing.ECG_Stats(6) + "\n";
                 szText = szText + Globals.LgRM.GetString("FrmReport_15") + "\t" + Processing.ECG_Stats(3) + "\n";
