@@ -235,7 +235,7 @@ namespace ECG_Logger_Viewer
                     // Bit 2 of info (mask 4) selects the block layout. High-resolution blocks hold
                     // 250 samples of 2 bytes, the others 500 samples of 1 byte. Either way that is
                     // 500 data bytes, and with the header one 512-byte SDC block.
-                    iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
+                    iBlockSamples = Globals.ECGexam.bHiRes ? Globals.ECG_SAMPLES : 500;
 
                     // === block data is samplerate blocks x 2 bytes
                     for (i = 0; i <= iBlockSamples - 1; i++)

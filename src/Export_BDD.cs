@@ -159,7 +159,7 @@ private static byte[] LOOKUP;
 
                     // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
                     Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                    iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
+                    iBlockSamples = Globals.ECGexam.bHiRes ? Globals.ECG_SAMPLES : 500;
 
                     // Transfer RR Distance from block to globals
                     Globals.intRRdistance = Globals.ECGblock.rrdistance;
@@ -281,7 +281,7 @@ private static byte[] LOOKUP;
             {
                 // Positions are scaled by 250, the rate written as SAMPLEFREQUENCY, e.g. 12
                 // becomes 3000.
-                fsTXT.WriteLine("[POSITION]=$" + (Globals.LstEventsPos[i] * 250) + "$");
+                fsTXT.WriteLine("[POSITION]=$" + (Globals.LstEventsPos[i] * Globals.ECG_SAMPLES) + "$");
                 fsTXT.WriteLine("[TITLE]=$" + Globals.LstEventsDesc[i] + "$");
                 fsTXT.WriteLine("[DESCRIPTION]=$$");
                 fsTXT.WriteLine("[REPORT]=$1$\n");

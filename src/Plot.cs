@@ -192,13 +192,13 @@ namespace ECG_Logger_Viewer {
         Globals._frmMain.ECG_Chart.ChartAreas[0].AxisX.ScaleView.ZoomReset();
         Globals._frmMain.ECG_Chart.ChartAreas[0].AxisY.ScaleView.ZoomReset();
         // Recordings of 30 s or less fit on one screen, so the scroll bar is hidden.
-        if (Globals.ECGexam.lDuration > 30) {
+        if (Globals.ECGexam.lDuration > Globals.ECG_PLOT_SECS) {
           Globals._frmMain.HScrollBar1.Minimum = 0;
           Globals._frmMain.HScrollBar1.Maximum = (int)Globals.ECGexam.lDuration;
           // One step equals one block: 1 s in hi-res, 2 s in low-res. LargeChange is one 30 s
           // screen.
           Globals._frmMain.HScrollBar1.SmallChange = (Globals.ECGexam.bHiRes ? 1 : 2);
-          Globals._frmMain.HScrollBar1.LargeChange = 30;
+          Globals._frmMain.HScrollBar1.LargeChange = Globals.ECG_PLOT_SECS;
           Globals._frmMain.HScrollBar1.Visible = true;
         } else {
           Globals._frmMain.HScrollBar1.Visible = false;
@@ -285,7 +285,7 @@ namespace ECG_Logger_Viewer {
 
       System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
-      Globals.intMode = 1;
+      Globals.intMode = Globals.ECG_FILE_MODE;
 
       if(lSecs < 0) lSecs = 0;
       if(lSecs > Globals.ECGexam.lDuration) lSecs = Globals.ECGexam.lDuration;
@@ -295,7 +295,7 @@ namespace ECG_Logger_Viewer {
       lChart = Globals.ECGexam.bHiRes ? 30 : 15;
       lFirstBlock = Globals.ECGexam.bHiRes ? lSecs: (lSecs/2);
 
-      iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;//block length (data size per 512 block)
+      iBlockSamples = Globals.ECGexam.bHiRes ? Globals.ECG_SAMPLES : 500;//block length (data size per 512 block)
       // Low-res blocks start only on even seconds, so the start time is rounded down to match the
       // block actually read. Example: 45 s gives lFirstBlock=22 and lSecs=44.
       lSecs = Globals.ECGexam.bHiRes ? lSecs : ((lSecs / 2) * 2);
@@ -313,10 +313,10 @@ namespace ECG_Logger_Viewer {
           lChartPos = 0;
           for (long lPt=0; lPt <= lChart -1;lPt++) {
             //goto 512 block
-            lBinPos = ((lPt + (i * lChart) + lFirstBlock) * 512L);
+            lBinPos = ((lPt + (i * lChart) + lFirstBlock) * Globals.SDC_BLOCK_SIZE);
             // Stops the row when a whole block no longer fits in the stream. Later rows start even
             // further in, so they stop at once too.
-            if ((lBinPos < 0)|(lBinPos > objMSin.Length - 512L)) break;
+            if ((lBinPos < 0)|(lBinPos > objMSin.Length - Globals.SDC_BLOCK_SIZE)) break;
 
             Globals.objBR.BaseStream.Position = lBinPos;
             Globals.ECGblock.count = Globals.objBR.ReadUInt16();
@@ -335,7 +335,7 @@ namespace ECG_Logger_Viewer {
               Globals.ECGblock.type = (byte)Globals.LstBlockTypes[(int)(lPt + (i * lChart) + lFirstBlock)];
 
             // Types 1 and 2 share one colour. The live path maps them the same way.
-            if (Globals.ECGblock.type == 1) Globals.ECGblock.type = 2;
+            if (Globals.ECGblock.type == Globals.TYPE_NORMAL_N) Globals.ECGblock.type = Globals.TYPE_NORMAL;
 
             aColor = Globals.LstTypeColor[Globals.ECGblock.type];
 
@@ -395,7 +395,7 @@ namespace ECG_Logger_Viewer {
       for (int i = 0; i <= Globals.LstPeaksPos.Count - 1; i++) {
         // Only peaks inside the 30 s on screen are marked. Positions are in samples at 250 per
         // second. Example: lSecs=60 keeps positions 15000 up to 22498.
-        if (Globals.LstPeaksPos[i] >= lSecs * 250 & Globals.LstPeaksPos[i] < (lSecs + 30) * 250 - 1) {
+        if (Globals.LstPeaksPos[i] >= lSecs * Globals.ECG_SAMPLES & Globals.LstPeaksPos[i] < (lSecs + Globals.ECG_PLOT_SECS) * Globals.ECG_SAMPLES - 1) {
           // lFirstPeakNb stays -1 when no peak falls in the window.
           if (lFirstPeakNb == -1) lFirstPeakNb = i;
           nb++;
@@ -407,7 +407,7 @@ namespace ECG_Logger_Viewer {
           AnPks[nb-1].Name = "peak_" + i;
           // Offset from the left edge of the screen, plus 2 points. The marker is anchored only
           // when that point is among those drawn.
-          j = (int)(Globals.LstPeaksPos[i]-lSecs * 250 + 2);
+          j = (int)(Globals.LstPeaksPos[i]-lSecs * Globals.ECG_SAMPLES + 2);
 
           AnPks[nb-1].Alignment = ContentAlignment.MiddleCenter;
           AnPks[nb-1].Y = 2960;
@@ -415,7 +415,7 @@ namespace ECG_Logger_Viewer {
           AnPks[nb-1].Height = 4;
           AnPks[nb-1].ForeColor = Globals.LstTypeColor[(int)Globals.LstTypes[i]];
           AnPks[nb-1].Font = new Font("Wingdings", 15f, FontStyle.Regular);
-          AnPks[nb-1].Text = Globals.LstTypes[i] == 7 ? "û" : "l";
+          AnPks[nb-1].Text = Globals.LstTypes[i] == Globals.TYPE_REMOVED ? "û" : "l";
           // RR is in ms, so 60000 / RR gives beats per minute. Example: 800 ms gives 75 BPM.
           AnPks[nb-1].ToolTip = (60000 / Globals.LstRRdistances[i]).ToString("#0 BPM") + "\nRR: " + Globals.LstRRdistances[i] + " ms";
           AnPks[nb-1].Visible = true;
@@ -429,7 +429,7 @@ namespace ECG_Logger_Viewer {
     }
 
     public static void Open_ECG_Live() {
-      Globals.intMode = 0;
+      Globals.intMode = Globals.ECG_LIVE_MODE;
       AnRuler.Visible = false;
       Globals._frmMain.ToolStripStatusLabel2.Text = Globals.LgRM.GetString("Plot_01");
       Globals._frmMain.ECG_Chart.Series[0].Points.Clear();
@@ -444,7 +444,7 @@ namespace ECG_Logger_Viewer {
       Globals._frmMain.ECG_Chart.ChartAreas[0].AxisY.ScaleView.ZoomReset();
 
       Globals._frmMain.ECG_Chart.Series[0].BorderWidth = 1;
-      Globals._frmMain.ECG_Chart.Series[0].Color = Globals.LstTypeColor[2];
+      Globals._frmMain.ECG_Chart.Series[0].Color = Globals.LstTypeColor[Globals.TYPE_NORMAL];
       // The placeholder at X=0 falls out of the window once 2500 samples have been drawn.
       Globals._frmMain.ECG_Chart.Series[0].Points.AddXY(0, 0);
 
@@ -512,11 +512,11 @@ namespace ECG_Logger_Viewer {
             Globals.iPeakBPM = Convert.ToInt32(sValues[1]);
             Globals.iPeakTypeLive = Convert.ToByte(sValues[2]);
 
-            if (Globals.iPeakTypeLive == 1) Globals.iPeakTypeLive = 2;
+            if (Globals.iPeakTypeLive == Globals.TYPE_NORMAL_N) Globals.iPeakTypeLive = Globals.TYPE_NORMAL;
 
             AnType.Text = "[" + Globals.LstTypeNames[Globals.iPeakTypeLive] + "]";
 
-            if (Globals.iPeakTypeLive != 0) {
+            if (Globals.iPeakTypeLive != Globals.TYPE_ARTEFACT) {
               if (Globals.iPeakBPM > 0) AnBPM.Text = Globals.iPeakBPM + " BPM";
               // The beat LED stays lit for 25 samples, which is 100 ms at 250 samples per second.
               iCountBPM = 25;
@@ -645,15 +645,15 @@ namespace ECG_Logger_Viewer {
       dtSeg = Globals.ECGexam.dDate;
       // Statistics need at least 720 s, so each twelfth of the recording spans at least one
       // minute.
-      if(Globals.ECGexam.lDuration >= 720) {
+      if(Globals.ECGexam.lDuration >= Globals.ECG_MIN_TIME) {
         imeanBPM = 0;
         lBpmCnt = 0;
         lArtCnt = 0;
         lEvtCnt = 0;
         for(int i=0; i <= Globals.LstPeaksPos.Count - 1; i++) {
-          dt = Globals.ECGexam.dDate.AddSeconds(Globals.LstPeaksPos[i] / 250); //lecture type et rr
+          dt = Globals.ECGexam.dDate.AddSeconds(Globals.LstPeaksPos[i] / Globals.ECG_SAMPLES); //lecture type et rr
           // Only beats with a non-zero type and a positive RR count toward the mean rate.
-          if(Globals.LstTypes[i] != 0 && Globals.LstRRdistances[i] > 0) {
+          if(Globals.LstTypes[i] != Globals.TYPE_ARTEFACT && Globals.LstRRdistances[i] > 0) {
             imeanBPM += Globals.LstRRdistances[i];
             lBpmCnt += 1;
           }

@@ -110,7 +110,7 @@ namespace ECG_Logger_Viewer
 
                 // set ecg exam resolution - 10 bits(2^^10) or 8 bits (2^^8)
                 Globals.ECGexam.bHiRes = (Globals.ECGblock.info & 4) == 4;
-                iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
+                iBlockSamples = Globals.ECGexam.bHiRes ? Globals.ECG_SAMPLES : 500;
 
                 for (int i = 0; i <= iBlockSamples - 1; i++)
                 {
@@ -316,12 +316,12 @@ namespace ECG_Logger_Viewer
                 if (Globals.LstRRdistances[i] < Globals.ECGexam.dRRmin)
                 {
                     Globals.ECGexam.dRRmin = Globals.LstRRdistances[i];
-                    Globals.ECGexam.lRRMinDate = Globals.ECGexam.lEpoch + Globals.LstPeaksPos[i] / 250;
+                    Globals.ECGexam.lRRMinDate = Globals.ECGexam.lEpoch + Globals.LstPeaksPos[i] / Globals.ECG_SAMPLES;
                 }
                 if (Globals.LstRRdistances[i] > Globals.ECGexam.dRRmax)
                 {
                     Globals.ECGexam.dRRmax = Globals.LstRRdistances[i];
-                    Globals.ECGexam.lRRmaxDate = Globals.ECGexam.lEpoch + Globals.LstPeaksPos[i] / 250;
+                    Globals.ECGexam.lRRmaxDate = Globals.ECGexam.lEpoch + Globals.LstPeaksPos[i] / Globals.ECG_SAMPLES;
                 }
             }
             if (lCount > 0) Globals.ECGexam.dRRmean = dSum / lCount;

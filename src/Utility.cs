@@ -29,13 +29,13 @@ namespace ECG_Logger_Viewer
             //
             // Carica i colori dai parametri impostati da utente
             //
-            Globals.LstTypeColor[0] = Settings.Default.Artefact_color;
-            Globals.LstTypeColor[1] = Settings.Default.Normal_new_color;
-            Globals.LstTypeColor[2] = Settings.Default.Normal_color;
-            Globals.LstTypeColor[3] = Settings.Default.Brady_color;
-            Globals.LstTypeColor[4] = Settings.Default.Tachy_color;
-            Globals.LstTypeColor[5] = Settings.Default.Systole_color;
-            Globals.LstTypeColor[6] = Settings.Default.Pause_color;
+            Globals.LstTypeColor[Globals.TYPE_ARTEFACT] = Settings.Default.Artefact_color;
+            Globals.LstTypeColor[Globals.TYPE_NORMAL_N] = Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[Globals.TYPE_NORMAL] = Settings.Default.Normal_color;
+            Globals.LstTypeColor[Globals.TYPE_BRADY] = Settings.Default.Brady_color;
+            Globals.LstTypeColor[Globals.TYPE_TACHY] = Settings.Default.Tachy_color;
+            Globals.LstTypeColor[Globals.TYPE_EXSYS] = Settings.Default.Systole_color;
+            Globals.LstTypeColor[Globals.TYPE_PAUSE] = Settings.Default.Pause_color;
             //
             // Imposta la cartella principale degli archivi
             //
@@ -89,13 +89,13 @@ namespace ECG_Logger_Viewer
             //
             // Carica i parametri ed i colori impostati da utente
             //
-            Globals.LstTypeColor[0] = Settings.Default.Artefact_color;
-            Globals.LstTypeColor[1] = Settings.Default.Normal_new_color;
-            Globals.LstTypeColor[2] = Settings.Default.Normal_color;
-            Globals.LstTypeColor[3] = Settings.Default.Brady_color;
-            Globals.LstTypeColor[4] = Settings.Default.Tachy_color;
-            Globals.LstTypeColor[5] = Settings.Default.Systole_color;
-            Globals.LstTypeColor[6] = Settings.Default.Pause_color;
+            Globals.LstTypeColor[Globals.TYPE_ARTEFACT] = Settings.Default.Artefact_color;
+            Globals.LstTypeColor[Globals.TYPE_NORMAL_N] = Settings.Default.Normal_new_color;
+            Globals.LstTypeColor[Globals.TYPE_NORMAL] = Settings.Default.Normal_color;
+            Globals.LstTypeColor[Globals.TYPE_BRADY] = Settings.Default.Brady_color;
+            Globals.LstTypeColor[Globals.TYPE_TACHY] = Settings.Default.Tachy_color;
+            Globals.LstTypeColor[Globals.TYPE_EXSYS] = Settings.Default.Systole_color;
+            Globals.LstTypeColor[Globals.TYPE_PAUSE] = Settings.Default.Pause_color;
             //
             // Imposta la cartella principale degli archivi
             //
@@ -234,10 +234,10 @@ namespace ECG_Logger_Viewer
                     // Block size in samples: 250 for hi-res, 500 otherwise. For example, lDuration
                     // 10 gives 2500 samples, which is 10 blocks hi-res or 5 blocks lo-res. Each
                     // block records the type of the last peak reached, or 0 before the first peak.
-                    int iBlockSamples = Globals.ECGexam.bHiRes ? 250 : 500;
+                    int iBlockSamples = Globals.ECGexam.bHiRes ? Globals.ECG_SAMPLES : 500;
 
                     Globals.intRRtypePrev = 0;
-                    for (intX = 0; intX <= Globals.ECGexam.lDuration * 250L - 1; intX++)
+                    for (intX = 0; intX <= Globals.ECGexam.lDuration * Globals.ECG_SAMPLES - 1; intX++)
                     {
                         // Peak positions must be ascending and each must equal a sample index, or
                         // intD stops advancing. The bounds test comes first, so LstPeaksPos[intD]
@@ -439,7 +439,7 @@ namespace ECG_Logger_Viewer
                 // Duration is the file size divided by 512. The value is doubled below for lo-res
                 // files, where the same bytes cover twice the time. For example, 1,024,000 bytes
                 // gives 2000 hi-res or 4000 lo-res.
-                stECGexam.lDuration = fi.Length / 512L;
+                stECGexam.lDuration = fi.Length / Globals.SDC_BLOCK_SIZE;
                 //
                 // *** HEADER ***
 
@@ -594,7 +594,7 @@ namespace ECG_Logger_Viewer
             if (Globals.bAnalyzed)
             {
                 // Graphics and the report view need lDuration of at least 720.
-                if (Globals.ECGexam.lDuration >= 720L)
+                if (Globals.ECGexam.lDuration >= Globals.ECG_MIN_TIME)
                 {
                     Globals._frmMain.BtGraphics.Enabled = true;
                     Globals._frmMain.GraphicsViewToolStripMenuItem.Enabled = true;

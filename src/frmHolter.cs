@@ -98,59 +98,59 @@ namespace ECG_Logger_Viewer
         }
 
         /// <summary>
-        /// level works as a flag: 48 means the battery percentage is below the minimum for the
+        /// icon works as a flag: Warning means the battery percentage is below the minimum for the
         /// chosen duration, e.g. 8h with 35% gives 35 &lt; 41, which adds warning FrmHolter_11.
         /// </summary>
         void OK_ButtonClick(object sender, EventArgs e)
         {
             string sWarnings = "" ;
-            int level = 64;
+            MessageBoxIcon icon = MessageBoxIcon.Asterisk;
 
             // Record duration
             if (Rb2h.Checked)
             {
                 Settings.Default.Recording = 2;
                 if (ProgressBar1.Value < 12)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
             if (Rb4h.Checked)
             {
                 Settings.Default.Recording = 4;
                 if (ProgressBar1.Value < 27)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
             if (Rb8h.Checked)
             {
                 Settings.Default.Recording = 8;
                 if (ProgressBar1.Value < 41)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
             if (Rb12h.Checked)
             {
                 Settings.Default.Recording = 12;
                 if (ProgressBar1.Value < 56)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
             if (Rb18h.Checked)
             {
                 Settings.Default.Recording = 18;
                 if (ProgressBar1.Value < 73)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
             if (Rb24h.Checked)
             {
                 Settings.Default.Recording = 24;
                 if (ProgressBar1.Value < 90)
-                    level = 48;
+                    icon = MessageBoxIcon.Warning;
             }
 
-            if (level == 48)
+            if (icon == MessageBoxIcon.Warning)
                 sWarnings += Globals.LgRM.GetString("FrmHolter_11");
 
             if (ChkClear.Checked)
             {
                 sWarnings += Globals.LgRM.GetString("FrmHolter_10");
-                level = 48;
+                icon = MessageBoxIcon.Warning;
             }
 
             // Cancel is the default button, so pressing Enter starts nothing; choosing Cancel

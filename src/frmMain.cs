@@ -428,7 +428,7 @@ namespace ECG_Logger_Viewer
             if(TabControl1.SelectedTab == TabECG || TabControl1.SelectedTab == TabBROWSER)
             {
                 // Recordings of 30 seconds or less fit in one view, so no scroll bar is shown.
-                if (Globals.ECGexam.lDuration > 30)
+                if (Globals.ECGexam.lDuration > Globals.ECG_PLOT_SECS)
                 {                     
                     HScrollBar1.Visible = true;
                     if (TabControl1.SelectedTab == TabECG)
@@ -437,7 +437,7 @@ namespace ECG_Logger_Viewer
                         // a page is 30 s. On the browser, an arrow is one 30 s row and a page is
                         // 300 s, ten rows.
                         HScrollBar1.SmallChange = Globals.ECGexam.bHiRes ? 1 : 2;
-                        HScrollBar1.LargeChange = 30;
+                        HScrollBar1.LargeChange = Globals.ECG_PLOT_SECS;
                     }
                     else
                     {
@@ -541,37 +541,37 @@ namespace ECG_Logger_Viewer
             // Action codes: 2 normal, 3 bradycardia, 4 tachycardia, 5 extrasystole, 6 pause, 0
             // artefact, 7 delete. The same number is looked up as "StPeakType_" + code when the
             // menu opens, so each code needs that resource string.
-            EditPeak(2);
+            EditPeak(Globals.TYPE_NORMAL);
         }
         // Bradycardia
         private void BradyContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(3);
+            EditPeak(Globals.TYPE_BRADY);
         }
         // Tachycardia
         private void TachyContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(4);
+            EditPeak(Globals.TYPE_TACHY);
         }
         // Extra systole
         private void ExtrasystoleContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(5);
+            EditPeak(Globals.TYPE_EXSYS);
         }
         // Pause
         private void PauseContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(6);
+            EditPeak(Globals.TYPE_PAUSE);
         }
         // Artefact
         private void ArtefactContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(0);
+            EditPeak(Globals.TYPE_ARTEFACT);
         }
         // Delete Data Peak
         private void DeleteContextStripMenuItemClick(System.Object sender, System.EventArgs e)
         {
-            EditPeak(7);
+            EditPeak(Globals.TYPE_REMOVED);
         }
 
         private void EditPeak(int iAction)
@@ -594,14 +594,14 @@ namespace ECG_Logger_Viewer
                     Globals.LstTypes[(int)(Plot.lFirstPeakNb + i)] = iAction;
                     // highres :  2 x data by packet, else lowres : 1 x data by packet
                     if (Globals.ECGexam.bHiRes)
-                        iBlockSamples = 250;
+                        iBlockSamples = Globals.ECG_SAMPLES;
 
                     // The file is a run of 512-byte packets, and each packet carries iBlockSamples samples
                     // (250 in high resolution, 500 otherwise). lPosition / iBlockSamples is integer
                     // division. For example, hi-res sample 1300 gives
                     // 1300 / 250 = 5, so 5 * 512 = 2560, and the type byte is written at 2569. In
                     // low resolution, 1300 / 500 = 2, so the byte goes at 1033.
-                    lDataPos = lPosition / iBlockSamples * 512;
+                    lDataPos = lPosition / iBlockSamples * Globals.SDC_BLOCK_SIZE;
                     //
                     Globals.objBR = new BinaryReader(Globals.streamECG);
                     Globals.objBW = new BinaryWriter(Globals.streamECG);
@@ -743,7 +743,7 @@ namespace ECG_Logger_Viewer
         {
             // The file name "LIVE" marks a live capture, which is saved from streamBuffer instead
             // of streamECG.
-            Boolean LiveBuffer = Globals.ECGexam.sFilename == "LIVE";
+            Boolean LiveBuffer = Globals.ECGexam.sFilename == Globals.ECG_LIVE_FILENAME;
             SaveFileDialog1.FileName = Globals.ECGexam.sFilename;
             SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_01");
             SaveFileDialog1.FilterIndex = 1;

@@ -24,7 +24,7 @@ namespace ECG_Logger_Viewer
             TabControl1.SelectedTab = TabECG;
 
             // analyze the ECG signal
-            Globals.intTypeSel = 5;
+            Globals.intTypeSel = Globals.TYPE_EXSYS;
             if (Processing.ECG_Process(Globals.streamECG, ref Globals.streamBuffer))
             {
                 Globals.bAnalyzed = true;
@@ -49,7 +49,7 @@ namespace ECG_Logger_Viewer
 
                 Globals.ECGexam.bIsDirty = true;
 
-                Globals.intTypeSel = 0;
+                Globals.intTypeSel = Globals.TYPE_ARTEFACT;
 
                 Plot.Update_Stats();
                 HScrollBar1.Value = 0;
@@ -229,11 +229,11 @@ namespace ECG_Logger_Viewer
                     // Segment data is stored in 512-byte blocks. A hi-res recording has one block
                     // per second, otherwise one block per two seconds. For example, a low-res
                     // start at 100 s is block 50, so the read begins at byte 25600.
-                    Globals.objBR.BaseStream.Seek(snStart * 512L, SeekOrigin.Begin);
+                    Globals.objBR.BaseStream.Seek(snStart * Globals.SDC_BLOCK_SIZE, SeekOrigin.Begin);
                     snRange = Globals.ECGexam.bHiRes ? ssRange : ssRange / 2L;
                     // Copies byte by byte up to the end of the last block. If the source ends
                     // early, ReadByte throws, and the catch below reports it.
-                    while (Globals.objBR.BaseStream.Position < (snStart + snRange) * 512L)
+                    while (Globals.objBR.BaseStream.Position < (snStart + snRange) * Globals.SDC_BLOCK_SIZE)
                     {
                         Globals.objBW.Write(Globals.objBR.ReadByte());
                     }

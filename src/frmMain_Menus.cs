@@ -73,9 +73,9 @@ namespace ECG_Logger_Viewer
             // handlers below. Callers must set it before calling.
             switch (Globals.intMode)
             {
-                case 0: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_03"); break;
-                case 1: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_04"); break;
-                case 2: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_02"); break;
+                case Globals.ECG_EXP_EDF: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_03"); break;
+                case Globals.ECG_EXP_BDF: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_04"); break;
+                case Globals.ECG_EXP_BDD: SaveFileDialog1.Filter = Globals.LgRM.GetString("File_Filter_02"); break;
             }
             // Drops the last four characters of the exam file name, its extension, to propose a
             // base name; for example, "exam.hlr" becomes "exam". A name shorter than four
@@ -90,8 +90,8 @@ namespace ECG_Logger_Viewer
                 TabControl1.SelectedTab = TabECG;
                 switch (Globals.intMode)
                 {
-                    case 0:
-                    case 1:
+                    case Globals.ECG_EXP_EDF:
+                    case Globals.ECG_EXP_BDF:
                         if (Export.ECG_Export_EDF(Globals.intMode, Globals.streamECG, SaveFileDialog1.FileName))
                         {
                             if (Settings.Default.AutoStart)
@@ -103,7 +103,7 @@ namespace ECG_Logger_Viewer
                             }
                         }
                         break;
-                    case 2:
+                    case Globals.ECG_EXP_BDD:
                         if (Export_BDD.ECG_Export_BDD(Globals.streamECG))
                         {
                             if (Settings.Default.AutoStart)
@@ -121,7 +121,7 @@ namespace ECG_Logger_Viewer
 
         private void EDFFormatToolStripMenuItemClick(object sender, EventArgs e)
         {
-            Globals.intMode = 0;
+            Globals.intMode = Globals.ECG_EXP_EDF;
             Export_ECG();
         }
 
@@ -130,7 +130,7 @@ namespace ECG_Logger_Viewer
 
         private void BDFFormatToolStripMenuItemClick(object sender, EventArgs e)
         {
-            Globals.intMode = 1;
+            Globals.intMode = Globals.ECG_EXP_BDF;
             Export_ECG();
         }
 
@@ -146,7 +146,7 @@ namespace ECG_Logger_Viewer
                 MessageBox.Show(Globals.LgRM.GetString("FrmAnalysis_06"), Globals.LgRM.GetString("Msg_Info"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Globals.intMode = 2;
+            Globals.intMode = Globals.ECG_EXP_BDD;
             Export_ECG();
         }
 
@@ -243,7 +243,7 @@ namespace ECG_Logger_Viewer
                 // Efficiency is the share of beats that are not type 0, the artefact type used by
                 // the artefacts graph. For example, 150 of 1000 beats of type 0 gives 1 - 150/1000
                 // = 0.85. If all counts are zero this is 0/0, which gives NaN.
-                double eval = 1 - (double)Globals.lRRtypeCount[0] / Globals.lRRtypeCount.Sum();
+                double eval = 1 - (double)Globals.lRRtypeCount[Globals.TYPE_ARTEFACT] / Globals.lRRtypeCount.Sum();
                 // Written as !(eval <= limit) rather than eval > limit so that a NaN efficiency is
                 // still listed when the filter is on. With the filter on, only exams above
                 // Settings.Default.ECG_Eff are kept.
@@ -259,7 +259,7 @@ namespace ECG_Logger_Viewer
                         60000.0 / double.Parse(Globals.LstInfo[8].Replace(",", "."), CultureInfo.InvariantCulture),
                         60000.0 / double.Parse(Globals.LstInfo[6].Replace(",", "."), CultureInfo.InvariantCulture),
                         60000.0 / double.Parse(Globals.LstInfo[5].Replace(",", "."), CultureInfo.InvariantCulture),
-                        Globals.lRRtypeCount[4], Globals.lRRtypeCount[3], Globals.lRRtypeCount[5], Globals.lRRtypeCount[6]);
+                        Globals.lRRtypeCount[Globals.TYPE_TACHY], Globals.lRRtypeCount[Globals.TYPE_BRADY], Globals.lRRtypeCount[Globals.TYPE_EXSYS], Globals.lRRtypeCount[Globals.TYPE_PAUSE]);
                     // Without the filter, exams at or below the efficiency limit stay listed but
                     // are greyed.
                     dataGridView1.Rows[dataGridView1.Rows.Count - 1].DefaultCellStyle.ForeColor = eval > Settings.Default.ECG_Eff ? Color.Black : Color.Gray;
@@ -484,7 +484,7 @@ namespace ECG_Logger_Viewer
                 // Starting a recording resets the exam to an unsaved high-resolution "LIVE" exam
                 // that starts now (UTC) and clears any collected samples.
                 Globals.bECGliveRec = true;
-                Globals.ECGexam.sFilename = "LIVE";
+                Globals.ECGexam.sFilename = Globals.ECG_LIVE_FILENAME;
                 Globals.ECGexam.sPath = Settings.Default.User_path;
                 Globals.ECGexam.lEpoch = Utility.GetUnixTimestamp(DateTime.UtcNow);
                 Globals.ECGexam.lDuration = 0;
@@ -573,31 +573,31 @@ namespace ECG_Logger_Viewer
         { ECGBrowserViewToolStripMenuItemClick(sender, e); }
 
         private void ArtefactsGraphToolStripMenuItemClick(object sender, EventArgs e)
-        { Stats_config(0); }
+        { Stats_config(Globals.TYPE_ARTEFACT); }
 
         private void ArtefactsToolStripMenuItemClick(object sender, EventArgs e)
         { ArtefactsGraphToolStripMenuItemClick(sender, e); }
 
         private void BradycardiaGraphToolStripMenuItemClick(object sender, EventArgs e)
-        { Stats_config(3); }
+        { Stats_config(Globals.TYPE_BRADY); }
 
         private void BradycardiaToolStripMenuItemClick(object sender, EventArgs e)
         { BradycardiaGraphToolStripMenuItemClick(sender, e); }
 
         private void TachycardiaGraphToolStripMenuItemClick(object sender, EventArgs e)
-        { Stats_config(4); }
+        { Stats_config(Globals.TYPE_TACHY); }
 
         private void TachycardiaToolStripMenuItemClick(object sender, EventArgs e)
         { TachycardiaGraphToolStripMenuItemClick(sender, e); }
 
         private void SVExtrasystolesGraphToolStripMenuItemClick(object sender, EventArgs e)
-        { Stats_config(5); }
+        { Stats_config(Globals.TYPE_EXSYS); }
 
         private void SVExtrasystolesToolStripMenuItemClick(object sender, EventArgs e)
         { SVExtrasystolesGraphToolStripMenuItemClick(sender, e); }
 
         private void PausesGraphToolStripMenuItemClick(object sender, EventArgs e)
-        { Stats_config(6); }
+        { Stats_config(Globals.TYPE_PAUSE); }
 
         private void PausesToolStripMenuItemClick(object sender, EventArgs e)
         { PausesGraphToolStripMenuItemClick(sender, e); }

@@ -11,7 +11,7 @@ namespace ECG_Logger_Viewer
 {
     public class frmNavigate : Form
     {
-        int iBlockType = 1;
+        int iBlockType = Globals.TYPE_NORMAL_N;
         private long lItem;
         private long lItemPrev;
         private int iDir;
@@ -91,12 +91,12 @@ namespace ECG_Logger_Viewer
             // both together.
             switch (CmbType.SelectedIndex)
             {
-                case 0: iBlockType = 2; break;
-                case 1: iBlockType = 3; break;
-                case 2: iBlockType = 4; break;
-                case 3: iBlockType = 5; break;
-                case 4: iBlockType = 6; break;
-                case 5: iBlockType = 0; break;
+                case 0: iBlockType = Globals.TYPE_NORMAL; break;
+                case 1: iBlockType = Globals.TYPE_BRADY; break;
+                case 2: iBlockType = Globals.TYPE_TACHY; break;
+                case 3: iBlockType = Globals.TYPE_EXSYS; break;
+                case 4: iBlockType = Globals.TYPE_PAUSE; break;
+                case 5: iBlockType = Globals.TYPE_ARTEFACT; break;
                 // The heart-rate entry has no previous/next, so only the two ends stay, relabelled
                 // min and max.
                 case 6:
@@ -198,7 +198,7 @@ namespace ECG_Logger_Viewer
                 lItem = Globals._frmMain.HScrollBar1.Value + 1;
                 // A view block spans 250 peak-position units. This resumes the search from the
                 // first peak past the start of the shown block.
-                lItem = Globals.LstPeaksPos.FindIndex(x => x > Globals._frmMain.HScrollBar1.Value * 250);
+                lItem = Globals.LstPeaksPos.FindIndex(x => x > Globals._frmMain.HScrollBar1.Value * Globals.ECG_SAMPLES);
                 // With no peak past it, the search starts after the last beat.
                 if (lItem < 0) lItem = Globals.LstPeaksPos.Count;
             }
@@ -225,7 +225,7 @@ namespace ECG_Logger_Viewer
             } while (Globals.LstTypes[(int)lItem] != iBlockType);
 
             // finding Block
-            lBlock = Globals.LstPeaksPos[(int)lItem] / 250;
+            lBlock = Globals.LstPeaksPos[(int)lItem] / Globals.ECG_SAMPLES;
             // Block index of the found beat. A peak at 1260 gives 1260 / 250, that is
             // block 5.
             Globals._frmMain.HScrollBar1.Value = (int)lBlock;
@@ -244,12 +244,12 @@ namespace ECG_Logger_Viewer
         {
             Text = Globals.LgRM.GetString("FrmNav_01");
             CmbType.Items.Clear();
-            CmbType.Items.Add(Globals.LstTypeNames[2]);
-            CmbType.Items.Add(Globals.LstTypeNames[3]);
-            CmbType.Items.Add(Globals.LstTypeNames[4]);
-            CmbType.Items.Add(Globals.LstTypeNames[5]);
-            CmbType.Items.Add(Globals.LstTypeNames[6]);
-            CmbType.Items.Add(Globals.LstTypeNames[0]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_NORMAL]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_BRADY]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_TACHY]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_EXSYS]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_PAUSE]);
+            CmbType.Items.Add(Globals.LstTypeNames[Globals.TYPE_ARTEFACT]);
             CmbType.Items.Add(Globals.LgRM.GetString("FrmNav_02"));
         }
 

@@ -36,7 +36,7 @@ namespace ECG_Logger_Viewer
             // This is the fraction of beats whose type is not 0. For example, 950 of 1000 beats of
             // type 0 gives 0.05. With no peaks it is 0/0 = NaN, so it is only used inside the
             // Count > 0 branch.
-            double dEfficiency = 1 - ((double)Globals.lRRtypeCount[0] / Globals.LstPeaksPos.Count);
+            double dEfficiency = 1 - ((double)Globals.lRRtypeCount[Globals.TYPE_ARTEFACT] / Globals.LstPeaksPos.Count);
 
             szText += Globals.LgRM.GetString("FrmReport_01") + "\t" + Globals.ECGexam.dDate.ToString(Globals.LgRM.GetString("Date_06")) + "\n";
             szText = szText + Globals.LgRM.GetString("FrmReport_02") + "\t" + Utility.GetDate(Globals.ECGexam.lEpoch + Globals.ECGexam.lDuration, true).ToString(Globals.LgRM.GetString("Date_06")) + "\n";
@@ -72,7 +72,7 @@ namespace ECG_Logger_Viewer
                 }
 
                 szText = szText + Globals.LgRM.GetString("FrmReport_09") + "\t" + string.Format("{0,7:### ##0}", Globals.LstPeaksPos.Count) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_10") + "\t" + string.Format("{0,7:### ##0}", Globals.lRRtypeCount[0]) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_10") + "\t" + string.Format("{0,7:### ##0}", Globals.lRRtypeCount[Globals.TYPE_ARTEFACT]) + "\n";
 
                 szText += "\n";
                 // The row below reports the count of beats of type 2.
@@ -80,11 +80,11 @@ namespace ECG_Logger_Viewer
                     + Globals.LgRM.GetString("FrmReport_20") + "\n";
                 szText += "────────────────────────────────────────────────────────────\n";
                           
-                szText = szText + Globals.LgRM.GetString("FrmReport_12") + "\t" + string.Format("{0,7:### ##0}", Globals.lRRtypeCount[2]) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_13") + "\t" + Processing.ECG_Stats(5) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_14") + "\t" + Processing.ECG_Stats(6) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_15") + "\t" + Processing.ECG_Stats(3) + "\n";
-                szText = szText + Globals.LgRM.GetString("FrmReport_16") + "\t" + Processing.ECG_Stats(4);
+                szText = szText + Globals.LgRM.GetString("FrmReport_12") + "\t" + string.Format("{0,7:### ##0}", Globals.lRRtypeCount[Globals.TYPE_NORMAL]) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_13") + "\t" + Processing.ECG_Stats(Globals.TYPE_EXSYS) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_14") + "\t" + Processing.ECG_Stats(Globals.TYPE_PAUSE) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_15") + "\t" + Processing.ECG_Stats(Globals.TYPE_BRADY) + "\n";
+                szText = szText + Globals.LgRM.GetString("FrmReport_16") + "\t" + Processing.ECG_Stats(Globals.TYPE_TACHY);
             }
             else
             {
@@ -105,12 +105,12 @@ namespace ECG_Logger_Viewer
                 TabControl1.TabPages.Add(TabPage2);
                 TabPage2.Text = Globals.LgRM.GetString("FrmReport_23");
 
-                szText = szText + Globals.LstTypeNames[3] + "\t\t" + Globals.LgRM.GetString("FrmLegend_05") + " < " + Globals.LstParams[8] + " BPM\n";
-                szText = szText + Globals.LstTypeNames[4] + "\t\t" + Globals.LgRM.GetString("FrmLegend_05") + " > " + Globals.LstParams[9] + " BPM\n";
+                szText = szText + Globals.LstTypeNames[Globals.TYPE_BRADY] + "\t\t" + Globals.LgRM.GetString("FrmLegend_05") + " < " + Globals.LstParams[8] + " BPM\n";
+                szText = szText + Globals.LstTypeNames[Globals.TYPE_TACHY] + "\t\t" + Globals.LgRM.GetString("FrmLegend_05") + " > " + Globals.LstParams[9] + " BPM\n";
                 // Commas become points so that values written with either decimal separator parse
                 // under the invariant culture. "#0%" scales by 100, so 0.25 shows as "25%".
-                szText = szText + Globals.LstTypeNames[5] + "\t" + Globals.LgRM.GetString("FrmLegend_04") + " < " + decimal.Parse(Globals.LstParams[6].Replace(",", "."), CultureInfo.InvariantCulture).ToString("#0%") + "\n";
-                szText = szText + Globals.LstTypeNames[6] + "\t\t\t" + Globals.LgRM.GetString("FrmLegend_04") + " > " + decimal.Parse(Globals.LstParams[7].Replace(",", "."), CultureInfo.InvariantCulture).ToString("#0 sec") + "\n";
+                szText = szText + Globals.LstTypeNames[Globals.TYPE_EXSYS] + "\t" + Globals.LgRM.GetString("FrmLegend_04") + " < " + decimal.Parse(Globals.LstParams[6].Replace(",", "."), CultureInfo.InvariantCulture).ToString("#0%") + "\n";
+                szText = szText + Globals.LstTypeNames[Globals.TYPE_PAUSE] + "\t\t\t" + Globals.LgRM.GetString("FrmLegend_04") + " > " + decimal.Parse(Globals.LstParams[7].Replace(",", "."), CultureInfo.InvariantCulture).ToString("#0 sec") + "\n";
 
                 szText = szText + "\n---\n\n";
 
