@@ -131,6 +131,7 @@ namespace ECG_Logger_Viewer
             StartPosition = FormStartPosition.CenterParent;
             Text = "Console";
             Load += FrmConsoleLoad;
+            FormClosing += FrmConsoleFormClosing;
             TableLayoutPanel1.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();

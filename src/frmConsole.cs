@@ -38,6 +38,12 @@ namespace ECG_Logger_Viewer
             Close();
         }
 
+        private void FrmConsoleFormClosing(object sender, FormClosingEventArgs e)
+        {
+            // However the console is closed, its timer stops reading the port.
+            Timer1.Enabled = false;
+        }
+
         private void BtClearClick(object sender, EventArgs e)
         {
             RtConsole.Text = "";

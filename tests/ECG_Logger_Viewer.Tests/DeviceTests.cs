@@ -213,6 +213,16 @@ namespace ECG_Logger_Viewer.Tests
             Assert.True(Until(() => console.RtConsole.Text.EndsWith("5123\r\n")));
             App.Do(() => console.BtClose.PerformClick());
             Assert.True(Until(() => !console.Visible));
+
+            // closed from its title bar, the console no longer reads the port: a later reply stays there
+            var closed = console;
+            Later(() => App.Main.ConsoleToolStripMenuItem.PerformClick());
+            Assert.True(Until(() => console != closed && console.RtConsole.Text.StartsWith("ECG Logger v1.0")));
+            App.Do(() => console.Close());
+            Assert.True(Until(() => !console.Visible));
+            App.Do(() => Serial.SerialCMD("BATTERY"));
+            App.Wait(500);
+            Assert.Equal("5123\r\n", App.Do(() => Serial.ComSerialPort.ReadExisting()));
         }
 
         [Fact]
